@@ -1,0 +1,33 @@
+using BrilaVio.Revit.FramingExtensions4D.Classes.Utils;
+using Ac.Mui;
+
+namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    public class SheatingLayoutInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// Inner sheathing variant of the sheathing layout tab, with the same preview image as the
+        /// other inner layout tabs.
+        /// </summary>
+        public SheatingLayoutInnerTabProvider()
+        {
+            // The outer variant uses the same tag.
+            TAG = "SheathingLayoutTab";
+            this.DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating");
+            BaseImagePath = "pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component" +
+                            "\\Forms" +
+                            "\\PartConfiguration" +
+                            "\\Resources" +
+                            "\\Images" +
+                            "\\Tabs" +
+                            "\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+
+            // Runs last so the default images use the path and name set above.
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

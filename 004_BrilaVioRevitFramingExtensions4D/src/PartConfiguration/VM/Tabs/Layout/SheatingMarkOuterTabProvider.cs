@@ -1,0 +1,34 @@
+using BrilaVio.Revit.FramingExtensions4D.Classes.Utils;
+using Ac.Mui;
+
+namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// Outer sheathing variant of the marking tab. It reuses the layout folder and the second
+        /// layout preview image.
+        /// </summary>
+        public SheatingMarkOuterTabProvider()
+        {
+            // The inner variant uses the same tag.
+            TAG = "SheatingMarkTab";
+            this.DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating");
+            
+            BaseImagePath = "pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component" +
+                            "\\Forms" +
+                            "\\PartConfiguration" +
+                            "\\Resources" +
+                            "\\Images" +
+                            "\\Tabs" +
+                            "\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+
+            // Runs last so the default images use the path and name set above.
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}
