@@ -44,7 +44,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             }
             catch { }
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only priority items present at construction get the handler. Items added to Priority
             // later won't trigger a refresh.

@@ -1,0 +1,9 @@
+namespace BrilaVio.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// A face of a parsed element.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}

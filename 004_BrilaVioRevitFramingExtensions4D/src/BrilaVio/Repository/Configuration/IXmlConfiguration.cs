@@ -1,0 +1,9 @@
+namespace BrilaVio.Repository.Configuration
+{
+    /// <summary>
+    /// Marks a configuration that is kept as XML.
+    /// </summary>
+    public interface IXmlConfiguration
+    {
+    }
+}

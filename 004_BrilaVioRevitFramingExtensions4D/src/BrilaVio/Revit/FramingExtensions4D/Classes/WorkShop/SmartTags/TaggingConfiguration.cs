@@ -1,0 +1,9 @@
+namespace BrilaVio.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    /// <summary>
+    /// The settings a smart tagging job tags its elements with.
+    /// </summary>
+    public class TaggingConfiguration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using BrilaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace BrilaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    /// <summary>
+    /// View model of the configuration settings dialog.
+    /// </summary>
+    public class ConfigurationSettingsMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}

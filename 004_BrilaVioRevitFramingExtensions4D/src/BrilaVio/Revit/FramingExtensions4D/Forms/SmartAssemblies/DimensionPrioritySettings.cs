@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
+
+namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
+{
+    /// <summary>
+    /// Order in which item kinds are dimensioned, each switched on or off, and the note settings.
+    /// </summary>
+    public class DimensionPrioritySettings
+    {
+        /// <summary>
+        /// One entry per item kind, in priority order, all off at first.
+        /// </summary>
+        public List<PriorityItemOnOff<DimensionableItemType>> Priority { get; set; } =
+            Enum.GetValues(typeof(DimensionableItemType)).Cast<DimensionableItemType>()
+                .Select(x => new PriorityItemOnOff<DimensionableItemType>(x)).ToList();
+
+        public NotePositioningSettings NotePositioningSettings { get; set; } = new NotePositioningSettings();
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
+
+namespace BrilaVio.Wpf.Extensions;
+
+/// <summary>
+/// Changes to a window's system frame.
+/// </summary>
+public static class WindowExtensions
+{
+    private const int GWL_STYLE = -16;
+    private const int WS_MAXIMIZEBOX = 0x10000;
+    private const int WS_MINIMIZEBOX = 0x20000;
+
+    [DllImport("user32.dll")]
+    private static extern int GetWindowLong(IntPtr hwnd, int index);
+
+    [DllImport("user32.dll")]
+    private static extern int SetWindowLong(IntPtr hwnd, int index, int value);
+
+    /// <summary>
+    /// Removes the minimize and maximize buttons from the title bar; call it once the window has a handle.
+    /// </summary>
+    public static void HideMinimizeAndMaximizeButtons(this Window window)
+    {
+        IntPtr hwnd = new WindowInteropHelper(window).Handle;
+        int style = GetWindowLong(hwnd, GWL_STYLE);
+        SetWindowLong(hwnd, GWL_STYLE, style & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Diagnostics;
+
+namespace BrilaVio.Utilities.ErrorLogUtils
+{
+    /// <summary>
+    /// Records errors that the caller handles and does not rethrow.
+    /// </summary>
+    public static class ErrorLogger
+    {
+        /// <summary>
+        /// Writes the exception to the trace listeners; never throws.
+        /// </summary>
+        public static void LogError(Exception ex)
+        {
+            try
+            {
+                Trace.TraceError(ex?.ToString());
+            }
+            catch
+            {
+            }
+        }
+    }
+}

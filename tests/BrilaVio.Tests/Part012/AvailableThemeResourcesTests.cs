@@ -1,0 +1,19 @@
+using BrilaVio.Wpf.Styles;
+using Xunit;
+
+namespace BrilaVio.Tests.Part012
+{
+    public class AvailableThemeResourcesTests
+    {
+        [Fact]
+        public void Constructor_RegistersTheCommonLightAndDarkThemes()
+        {
+            var themes = new AvailableThemeResources();
+
+            Assert.IsType<CommonTheme>(themes.CommonResources);
+            Assert.Equal(2, themes.ThemesResources.Count);
+            Assert.IsType<LightTheme>(themes.ThemesResources[ThemeType.Light]);
+            Assert.IsType<DarkTheme>(themes.ThemesResources[ThemeType.Dark]);
+        }
+    }
+}
