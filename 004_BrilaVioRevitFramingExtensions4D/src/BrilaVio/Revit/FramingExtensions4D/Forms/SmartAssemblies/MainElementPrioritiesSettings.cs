@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Xml.Serialization;
 using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using BrilaVio.Wpf.Extensions.ObservableCollections;
 
@@ -9,12 +10,27 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
     /// </summary>
     public class MainElementPrioritiesSettings
     {
+        [XmlIgnore]
         public ObservableCollectionEx<PriorityItemOnOff<MainElementView>> Priorities { get; set; } = new ObservableCollectionEx<PriorityItemOnOff<MainElementView>>()
         {
             new PriorityItemOnOff<MainElementView>(MainElementView.Front, true),
             new PriorityItemOnOff<MainElementView>(MainElementView.Side),
             new PriorityItemOnOff<MainElementView>(MainElementView.Back)
         };
+
+        /// <summary>
+        /// Priorities as saved settings hold them; reading them replaces the defaults instead of adding to them.
+        /// </summary>
+        [XmlArray(nameof(Priorities))]
+        public PriorityItemOnOff<MainElementView>[] PrioritiesXml
+        {
+            get { return Priorities.ToArray(); }
+            set
+            {
+                Priorities = new ObservableCollectionEx<PriorityItemOnOff<MainElementView>>();
+                value.ToList().ForEach(Priorities.Add);
+            }
+        }
 
         public bool Front()
         {

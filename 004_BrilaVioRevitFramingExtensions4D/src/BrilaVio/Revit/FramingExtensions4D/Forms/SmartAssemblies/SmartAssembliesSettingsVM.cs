@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
 using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using Prism.Events;
 
@@ -20,17 +21,18 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// <summary>
         /// Aggregator of the window that edits these settings; may be null.
         /// </summary>
+        [XmlIgnore]
         public IEventAggregator _eventAggregator;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public MainElementPrioritiesSettings MainElementPriorities { get; } = new MainElementPrioritiesSettings();
+        public MainElementPrioritiesSettings MainElementPriorities { get; set; } = new MainElementPrioritiesSettings();
 
-        public VisibilityMainElementSettings VisibilityMainElement { get; } = new VisibilityMainElementSettings();
+        public VisibilityMainElementSettings VisibilityMainElement { get; set; } = new VisibilityMainElementSettings();
 
-        public SplitOnEqualitySettings MainElementSplitOnEquality { get; } = new SplitOnEqualitySettings();
+        public SplitOnEqualitySettings MainElementSplitOnEquality { get; set; } = new SplitOnEqualitySettings();
 
-        public DimensionPrioritySettings DimesnionPrioritys { get; } = new DimensionPrioritySettings();
+        public DimensionPrioritySettings DimesnionPrioritys { get; set; } = new DimensionPrioritySettings();
 
         public DimensionPositioningRules PositioningRule
         {

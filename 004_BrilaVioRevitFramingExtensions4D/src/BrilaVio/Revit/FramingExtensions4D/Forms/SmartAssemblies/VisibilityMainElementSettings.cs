@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Xml.Serialization;
 
 namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
 {
@@ -24,6 +25,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// <summary>
         /// Set once a visibility setting has changed.
         /// </summary>
+        [XmlIgnore]
         public bool IsModified { get; private set; }
 
         /// <summary>

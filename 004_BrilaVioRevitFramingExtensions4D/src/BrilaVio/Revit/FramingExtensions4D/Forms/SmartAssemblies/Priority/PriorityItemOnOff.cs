@@ -11,13 +11,20 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// For XmlSerializer, which sets Item and IsSelected when it reads saved settings.
+        /// </summary>
+        public PriorityItemOnOff()
+        {
+        }
+
         public PriorityItemOnOff(T item, bool isSelected = false)
         {
             Item = item;
             _isSelected = isSelected;
         }
 
-        public T Item { get; }
+        public T Item { get; set; }
 
         public bool IsSelected
         {
