@@ -23,12 +23,12 @@ namespace RevitHost
             XElement addIn = XDocument.Load(manifestPath).Root.Elements("AddIn")
                 .Where(a => (string)a.Attribute("Type") == "Command")
                 .FirstOrDefault(a => commandName == null || commandName == (string)a.Element("FullClassName")
-                    || commandName == (string)a.Element("Text") || commandName == (string)a.Element("Name"));
+                    || commandName == (string)a.Element("Text"));
             if (addIn == null)
             {
                 throw new ArgumentException("The manifest " + manifestPath + " names no command " + commandName);
             }
-            string assemblyName = ((string)addIn.Element("Assembly")).Replace('\\', Path.DirectorySeparatorChar);
+            string assemblyName = (string)addIn.Element("Assembly");
             string assemblyPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(manifestPath)), assemblyName);
             if (!File.Exists(assemblyPath))
             {

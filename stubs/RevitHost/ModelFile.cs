@@ -9,7 +9,7 @@ using Autodesk.Revit.UI;
 namespace RevitHost
 {
     /// <summary>
-    /// Reads a model from JSON: "title", "views" and "dimensionTypes" (id, name), "elements" (id, name, category,
+    /// Reads a model from JSON: "views" and "dimensionTypes" (id, name), "elements" (id, name, category,
     /// family, type, parameters, line [[x,y,z],[x,y,z]]), "activeView" (id) and "selection" (ids). A parameter's
     /// storage type follows its value: text is String, a whole number Integer, a number with a point Double.
     /// </summary>
@@ -22,7 +22,7 @@ namespace RevitHost
         {
             using JsonDocument json = JsonDocument.Parse(File.ReadAllText(path));
             JsonElement root = json.RootElement;
-            Document document = new Document(GetString(root, "title") ?? Path.GetFileNameWithoutExtension(path));
+            Document document = new Document();
             foreach (JsonElement item in GetArray(root, "views"))
             {
                 document.Elements.Add(new View(document, GetId(item)) { Name = GetString(item, "name") });

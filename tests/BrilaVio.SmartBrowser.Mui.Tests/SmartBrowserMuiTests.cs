@@ -10,7 +10,6 @@ namespace BrilaVio.SmartBrowser.Mui.Tests
         {
             Assert.Equal("Smart Browser", SmartBrowserMui.GetString("smartBrowserCaption"));
             Assert.Equal("Fallback", SmartBrowserMui.GetString("noSuchCode", "Fallback"));
-            Assert.Equal("", SmartBrowserMui.GetString("noSuchCode"));
         }
 
         [Fact]

@@ -39,13 +39,11 @@ namespace BrilaVio.Tests.Part004
         [Fact]
         public void JoinedCrippleSettings_CopiesItsBaseSettings()
         {
-            var source = new TopCrippleSettings { CreateTopCripples = false, Spacing = 0.4, MinimalLength = 0.1 };
+            var source = new TopCrippleSettings { Spacing = 0.4 };
 
             var joined = new JoinedCrippleSettings(source);
 
-            Assert.False(joined.CreateTopCripples);
             Assert.Equal(0.4, joined.Spacing);
-            Assert.Equal(0.1, joined.MinimalLength);
             Assert.Equal(0, joined.StartOffset);
             Assert.False(joined.TopCripplesPlacingByVirtualHeader);
         }

@@ -7,14 +7,6 @@ using Xunit;
 
 namespace BrilaVio.Tests.Part005
 {
-    /// <summary>
-    /// MuiProgress keeps the last status process-wide, and the start tests run the command too: run alone.
-    /// </summary>
-    [CollectionDefinition("MuiProgress", DisableParallelization = true)]
-    public class MuiProgressCollection
-    {
-    }
-
     [Collection("MuiProgress")]
     public class CoreTests
     {
@@ -31,7 +23,7 @@ namespace BrilaVio.Tests.Part005
         [Fact]
         public void Modify3DGrid_WritesModeAndFlagIntoSelectedGridOnly()
         {
-            Document doc = new Document("m");
+            Document doc = new Document();
             FamilyInstance other = AddInstance(doc, 1, "Beam");
             FamilyInstance grid = AddInstance(doc, 2, "3DGrid Roof");
             UIDocument uiDoc = new UIDocument(doc);
@@ -48,7 +40,7 @@ namespace BrilaVio.Tests.Part005
         [Fact]
         public void Modify3DGrid_WithNoGridSelected_ChangesNothingAndReportsIt()
         {
-            Document doc = new Document("m");
+            Document doc = new Document();
             FamilyInstance other = AddInstance(doc, 1, "Beam");
             AddInstance(doc, 2, "3DGrid Roof");
             UIDocument uiDoc = new UIDocument(doc);

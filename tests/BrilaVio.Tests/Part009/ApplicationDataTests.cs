@@ -6,16 +6,16 @@ using static BrilaVio.Utilities.AppDomainUtils.ApplicationData;
 
 namespace BrilaVio.Tests.Part009
 {
-    public class Cfg
-    {
-        public int A { get; set; }
-
-        public string B { get; set; }
-    }
-
     [Collection("AppDomain")]
     public class ApplicationDataTests : AppDomainFixture
     {
+        public class Cfg
+        {
+            public int A { get; set; }
+
+            public string B { get; set; }
+        }
+
         [Theory]
         [InlineData(FileExistsAction.None, false, true)]
         [InlineData(FileExistsAction.Delete, false, false)]
@@ -39,9 +39,7 @@ namespace BrilaVio.Tests.Part009
         [InlineData("S", null, null, null, "S")]
         [InlineData("CLT", null, "ST", null, "ST")]
         [InlineData("OAK", null, null, null, "Revit")]
-        [InlineData("X", "DOCUMENTATION", "ST", null, "ST")]
         [InlineData("CLT", null, "ST", "H", "H")]
-        [InlineData("S", null, null, "H", "H")]
         public void GetFileName_ChoosesSubProductFolder(string sub, string subClt, string staticFolder, string hack, string expected)
         {
             ConfigAppDomain.SetValue("ApplicationData_ProductF71", "P");

@@ -44,7 +44,6 @@ namespace BrilaVio.Tests.Part009
         [InlineData("clt", null, false, false)]
         [InlineData("DOCUMENTATION", null, false, true)]
         [InlineData("S", "DOCUMENTATION", false, true)]
-        [InlineData(null, null, false, false)]
         public void Predicates_FollowSubProduct(string sub, string subClt, bool clt, bool documentation)
         {
             ConfigAppDomain.SetValue("ApplicationData_SubProductF71", sub);

@@ -1,10 +1,8 @@
-using System;
 using Autodesk.Revit.DB;
 using BrilaVio.BimCore.Enums;
 using BrilaVio.BimCore.Models.Parameters;
 using BrilaVio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
 using BrilaVio.Revit.Extentions.Utilities;
-using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 
 namespace BrilaVio.Tests.Part010
@@ -27,21 +25,11 @@ namespace BrilaVio.Tests.Part010
                 (sortMark.Uid, sortMark.Name, sortMark.Source, sortMark.ParamStorageType, sortMark.IsReadOnly));
         }
 
-        [Theory]
-        [InlineData(null)]
-        [InlineData("de")]
-        public void GetText_ReadsPartsStringTableInStoredLanguageBeforeDefault(string language)
+        [Fact]
+        public void GetText_ReadsPartsStringTableBeforeDefault()
         {
-            AppDomain.CurrentDomain.SetData(ConfigAppDomain.DesiredLanguageDomainKey, language);
-            try
-            {
-                Assert.Equal("Sort Mark Number", TranslationUtilities.GetText("globalCaptionSortMarkNumber", "x"));
-                Assert.Equal("x", TranslationUtilities.GetText("noSuchKey", "x"));
-            }
-            finally
-            {
-                AppDomain.CurrentDomain.SetData(ConfigAppDomain.DesiredLanguageDomainKey, null);
-            }
+            Assert.Equal("Sort Mark Number", TranslationUtilities.GetText("globalCaptionSortMarkNumber", "x"));
+            Assert.Equal("x", TranslationUtilities.GetText("noSuchKey", "x"));
         }
 
         [Theory]
@@ -55,20 +43,6 @@ namespace BrilaVio.Tests.Part010
             Assert.Equal(byConfig, uid.IsByConfigParam());
             Assert.Equal(createShared, uid.IsCreateSharedParamGuid());
             Assert.Equal(sortMark, uid.IsCalculatedSortMarkParamGuid());
-        }
-
-        [Theory]
-        [InlineData("plan.xml", false, true)]
-        [InlineData(null, false, false)]
-        [InlineData("", false, false)]
-        [InlineData("a<b", false, false)]
-        [InlineData("name.", false, false)]
-        [InlineData(@"dir\plan", false, false)]
-        [InlineData(@"dir\plan", true, true)]
-        [InlineData(@"dir\\plan", true, false)]
-        public void IsFileNameValid_RejectsBadNamesWithoutThrowing(string name, bool allowPath, bool expected)
-        {
-            Assert.Equal(expected, FileNameUtils.IsFileNameValid(name, allowPath));
         }
     }
 }

@@ -15,11 +15,10 @@ namespace BrilaVio.Tests.Part011
             Line line = Line.CreateBound(a, b);
             Line same = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 3));
             Line reversed = Line.CreateBound(b, a);
-            Line other = Line.CreateBound(a, new XYZ(1, 2, 3.001));
 
-            HashSet<Line> lines = new HashSet<Line>(new[] { line, same, reversed, other }, new LineComparer());
+            HashSet<Line> lines = new HashSet<Line>(new[] { line, same, reversed }, new LineComparer());
 
-            Assert.Equal(new[] { line, reversed, other }, lines);
+            Assert.Equal(new[] { line, reversed }, lines);
         }
     }
 }

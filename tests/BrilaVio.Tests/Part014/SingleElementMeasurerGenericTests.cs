@@ -16,7 +16,7 @@ namespace BrilaVio.Tests.Part014
         [InlineData(false)]
         public void Measure_DimensionsTheElementLengthInTheRuleTypeAndView(bool withView)
         {
-            Document doc = new Document("model");
+            Document doc = new Document();
             DimensionType type = new DimensionType(doc, new ElementId(2));
             View activeView = new View(doc, new ElementId(3));
             View view = new View(doc, new ElementId(4));
@@ -46,7 +46,7 @@ namespace BrilaVio.Tests.Part014
         [Fact]
         public void Measure_NoElement_ReturnsNull()
         {
-            Document doc = new Document("model");
+            Document doc = new Document();
             SingleElementMeasurerGeneric measurer = new SingleElementMeasurerGeneric(
                 new DocumentContainer(new UIDocument(doc)), new ElementMeasureRule(), new DimensionTypesRepository(doc), null);
 

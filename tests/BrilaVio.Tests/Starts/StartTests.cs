@@ -33,8 +33,8 @@ namespace BrilaVio.Tests.Starts
         {
             string output = Run("BrilaVio.Revit.FramingDimensioning.addin", "measuring.json", "Measure Selected Elements");
 
-            Assert.Contains("Created dimension 110 in view 'Section A' (Linear - 2.5mm Arial): 8.5 ft between elements 101, 101", output);
-            Assert.Contains("Created dimension 111 in view 'Section A' (Linear - 2.5mm Arial): 12 ft between elements 102, 102", output);
+            Assert.Contains("Created dimension 110 in view 'Section A' (Linear - 2.5mm): 8.5 ft between elements 101, 101", output);
+            Assert.Contains("Created dimension 111 in view 'Section A' (Linear - 2.5mm): 12 ft between elements 102, 102", output);
             Assert.Contains("2 change(s).", output);
         }
     }

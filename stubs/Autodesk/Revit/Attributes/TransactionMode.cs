@@ -7,6 +7,5 @@ namespace Autodesk.Revit.Attributes
     public enum TransactionMode
     {
         Manual = 1,
-        ReadOnly = 2,
     }
 }

@@ -39,7 +39,7 @@ namespace Autodesk.Revit.Creation
                 References = references,
                 DimensionType = dimensionType,
             };
-            if (references.Size == 2 && references.get_Item(0).GlobalPoint != null && references.get_Item(1).GlobalPoint != null)
+            if (references.Size == 2)
             {
                 XYZ span = references.get_Item(1).GlobalPoint.Subtract(references.get_Item(0).GlobalPoint);
                 dimension.Value = Math.Abs(span.DotProduct(line.Direction));

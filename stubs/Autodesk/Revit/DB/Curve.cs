@@ -13,8 +13,6 @@ namespace Autodesk.Revit.DB
             _endPoints = new[] { start, end };
         }
 
-        public abstract double Length { get; }
-
         /// <summary>
         /// The start (0) or end (1) point.
         /// </summary>
@@ -22,5 +20,19 @@ namespace Autodesk.Revit.DB
         {
             return _endPoints[index];
         }
+
+        /// <summary>
+        /// A reference to the start (0) or end (1) point that a dimension can measure to; null when the curve is
+        /// no element's location.
+        /// </summary>
+        public Reference GetEndPointReference(int index)
+        {
+            return Owner == null ? null : new Reference(Owner, GetEndPoint(index));
+        }
+
+        /// <summary>
+        /// The element whose location curve this is; set when the element's location is set.
+        /// </summary>
+        internal Element Owner { get; set; }
     }
 }

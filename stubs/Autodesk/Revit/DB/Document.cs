@@ -9,13 +9,10 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class Document
     {
-        public Document(string title)
+        public Document()
         {
-            Title = title;
             Create = new Creation.Document(this);
         }
-
-        public string Title { get; }
 
         public Creation.Document Create { get; }
 

@@ -9,6 +9,8 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class Element
     {
+        private Location _location;
+
         public Element(Document document, ElementId id)
         {
             Document = document;
@@ -23,7 +25,21 @@ namespace Autodesk.Revit.DB
 
         public Category Category { get; set; }
 
-        public Location Location { get; set; }
+        /// <summary>
+        /// Setting a location curve makes this element the one its end point references refer to.
+        /// </summary>
+        public Location Location
+        {
+            get { return _location; }
+            set
+            {
+                _location = value;
+                if (value is LocationCurve locationCurve)
+                {
+                    locationCurve.Curve.Owner = this;
+                }
+            }
+        }
 
         /// <summary>
         /// The element's parameters; the stand-in host fills them when it builds the model.

@@ -11,8 +11,6 @@ namespace Autodesk.Revit.DB
             Value = id;
         }
 
-        public static ElementId InvalidElementId => new ElementId(-1);
-
         public long Value { get; }
 
         public override bool Equals(object obj)

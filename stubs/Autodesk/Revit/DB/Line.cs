@@ -12,8 +12,6 @@ namespace Autodesk.Revit.DB
             return new Line(endpoint1, endpoint2);
         }
 
-        public override double Length => GetEndPoint(0).DistanceTo(GetEndPoint(1));
-
         public XYZ Direction => GetEndPoint(1).Subtract(GetEndPoint(0)).Normalize();
     }
 }

@@ -11,6 +11,6 @@ namespace Autodesk.Revit.DB
             Curve = curve;
         }
 
-        public Curve Curve { get; set; }
+        public Curve Curve { get; }
     }
 }

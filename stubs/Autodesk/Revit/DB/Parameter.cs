@@ -19,8 +19,6 @@ namespace Autodesk.Revit.DB
 
         public StorageType StorageType { get; }
 
-        public bool IsReadOnly { get; set; }
-
         public string AsString()
         {
             return _value as string;
@@ -29,11 +27,6 @@ namespace Autodesk.Revit.DB
         public int AsInteger()
         {
             return _value is int i ? i : 0;
-        }
-
-        public double AsDouble()
-        {
-            return _value is double d ? d : 0;
         }
 
         public string AsValueString()
@@ -51,17 +44,12 @@ namespace Autodesk.Revit.DB
             return SetValue(StorageType.Integer, value);
         }
 
-        public bool Set(double value)
-        {
-            return SetValue(StorageType.Double, value);
-        }
-
         /// <summary>
-        /// Revit refuses a value of another storage type, or any value for a read-only parameter.
+        /// Revit refuses a value of another storage type.
         /// </summary>
         private bool SetValue(StorageType storageType, object value)
         {
-            if (IsReadOnly || storageType != StorageType)
+            if (storageType != StorageType)
             {
                 return false;
             }

@@ -6,9 +6,10 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class Reference
     {
-        public Reference(Element element)
+        internal Reference(Element element, XYZ globalPoint)
         {
             ElementId = element.Id;
+            GlobalPoint = globalPoint;
         }
 
         public ElementId ElementId { get; }
@@ -16,6 +17,6 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The referenced point in model space.
         /// </summary>
-        public XYZ GlobalPoint { get; set; }
+        public XYZ GlobalPoint { get; }
     }
 }

@@ -7,6 +7,5 @@ namespace Autodesk.Revit.DB
         Integer = 1,
         Double = 2,
         String = 3,
-        ElementId = 4,
     }
 }

@@ -3,9 +3,7 @@ namespace Autodesk.Revit.DB
 {
     public enum TransactionStatus
     {
-        Uninitialized = 0,
         Started = 1,
-        RolledBack = 2,
         Committed = 3,
     }
 }

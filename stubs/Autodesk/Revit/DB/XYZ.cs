@@ -16,18 +16,11 @@ namespace Autodesk.Revit.DB
             Z = z;
         }
 
-        public static XYZ Zero => new XYZ(0, 0, 0);
-
         public double X { get; }
 
         public double Y { get; }
 
         public double Z { get; }
-
-        public double DistanceTo(XYZ source)
-        {
-            return Subtract(source).GetLength();
-        }
 
         public double GetLength()
         {

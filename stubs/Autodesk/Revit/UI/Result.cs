@@ -6,7 +6,6 @@ namespace Autodesk.Revit.UI
     /// </summary>
     public enum Result
     {
-        Failed = -1,
         Succeeded = 0,
         Cancelled = 1,
     }

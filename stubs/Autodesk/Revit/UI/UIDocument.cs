@@ -17,7 +17,6 @@ namespace Autodesk.Revit.UI
         public View ActiveView
         {
             get { return Document.ActiveView; }
-            set { Document.ActiveView = value; }
         }
     }
 }

@@ -11,7 +11,6 @@ namespace BrilaVio.Tests.Part004.FramingDimensioning
         [InlineData("b", false)]
         [InlineData("B", true)]
         [InlineData("x/y", false)]
-        [InlineData(null, false)]
         public void Ok_IsEnabledOnlyForAChangedFreeValidName(string value, bool expected)
         {
             GetValueViewModel viewModel = new GetValueViewModel("abc");

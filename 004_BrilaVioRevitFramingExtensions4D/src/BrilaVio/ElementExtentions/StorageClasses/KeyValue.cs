@@ -5,8 +5,5 @@ namespace BrilaVio.ElementExtentions.StorageClasses
     /// </summary>
     public class KeyValue
     {
-        public string Key { get; set; }
-
-        public string Value { get; set; }
     }
 }

@@ -9,17 +9,11 @@ namespace BrilaVio.Utilities.ErrorLogUtils
     public static class ErrorLogger
     {
         /// <summary>
-        /// Writes the exception to the trace listeners; never throws.
+        /// Writes the exception to the trace listeners.
         /// </summary>
         public static void LogError(Exception ex)
         {
-            try
-            {
-                Trace.TraceError(ex?.ToString());
-            }
-            catch
-            {
-            }
+            Trace.TraceError(ex.ToString());
         }
     }
 }

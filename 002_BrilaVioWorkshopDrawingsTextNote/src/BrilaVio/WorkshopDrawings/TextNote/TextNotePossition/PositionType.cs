@@ -5,21 +5,5 @@ namespace BrilaVio.WorkshopDrawings.TextNote.TextNotePossition
     /// </summary>
     public enum PositionType
     {
-        /// <summary>
-        /// Above the dimension line.
-        /// </summary>
-        Top,
-        /// <summary>
-        /// Below the dimension line.
-        /// </summary>
-        Bottom,
-        /// <summary>
-        /// Left of the dimension line.
-        /// </summary>
-        Left,
-        /// <summary>
-        /// Right of the dimension line.
-        /// </summary>
-        Right
     }
 }

@@ -16,11 +16,11 @@ namespace BrilaVio.Wpf.Controls.Core.Binding
         }
 
         /// <summary>
-        /// Visible gives true, anything else false.
+        /// One-way only: a two-way binding through this converter throws.
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value is Visibility.Visible;
+            throw new NotImplementedException();
         }
     }
 }

@@ -57,8 +57,8 @@ namespace BrilaVio.BimCore.BusinessLogic.Measurement.Creators
             XYZ start = location.Curve.GetEndPoint(0);
             XYZ end = location.Curve.GetEndPoint(1);
             ReferenceArray references = new ReferenceArray();
-            references.Append(new Reference(element) { GlobalPoint = start });
-            references.Append(new Reference(element) { GlobalPoint = end });
+            references.Append(location.Curve.GetEndPointReference(0));
+            references.Append(location.Curve.GetEndPointReference(1));
             using (Transaction transaction = new Transaction(_uiDoc.Document, "Measure element"))
             {
                 transaction.Start();

@@ -5,16 +5,9 @@ namespace BrilaVio.Revit.FramingExtensions4D.Classes.DataClasses.Opening.Opening
     /// </summary>
     public class TopCrippleSettings
     {
-        public bool CreateTopCripples { get; set; } = true;
-
         /// <summary>
         /// Distance between neighbouring top cripples.
         /// </summary>
         public double Spacing { get; set; }
-
-        /// <summary>
-        /// Top cripples shorter than this are left out.
-        /// </summary>
-        public double MinimalLength { get; set; }
     }
 }

@@ -28,9 +28,5 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
             // them.
             SetDefaultImages();
         }
-
-        public void RefreshTabImages(SheathingConfigurationVM settings)
-        {
-        }
     }
 }

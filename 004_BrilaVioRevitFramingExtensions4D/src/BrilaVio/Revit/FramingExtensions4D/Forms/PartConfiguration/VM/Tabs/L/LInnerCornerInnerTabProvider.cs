@@ -30,9 +30,5 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
             // images come from those two values.
             SetDefaultImages();
         }
-
-        public void RefreshTabImages(SheathingConfigurationVM settings)
-        {
-        }
     }
 }

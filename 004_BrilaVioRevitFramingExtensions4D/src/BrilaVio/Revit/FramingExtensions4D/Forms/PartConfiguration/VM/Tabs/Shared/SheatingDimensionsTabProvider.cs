@@ -26,9 +26,5 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Sha
             // them.
             SetDefaultImages();
         }
-
-        public void RefreshTabImages(SheathingConfigurationVM settings)
-        {
-        }
     }
 }
