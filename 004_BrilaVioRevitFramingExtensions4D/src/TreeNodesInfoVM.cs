@@ -113,7 +113,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
                                                                                                PackHeader + @"Tree\Window_Framing.png",
-                                                                         "WindowFraming", PackHeader + @"Tree\Window_Framing.png");
+                                                                         "WindowFraming", "OpeningFrame");
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
                           PackHeader + @"Tree\Door_Framing.png",
                           "DoorFraming", "DoorFraming");

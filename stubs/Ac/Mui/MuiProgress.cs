@@ -9,16 +9,10 @@ namespace Ac.Mui
     public static class MuiProgress
     {
         /// <summary>
-        /// The status text shown last, or null before the first.
-        /// </summary>
-        public static string LastStatus { get; private set; }
-
-        /// <summary>
         /// Shows the status text.
         /// </summary>
         public static void Status(string text)
         {
-            LastStatus = text;
             Console.WriteLine(text);
         }
     }

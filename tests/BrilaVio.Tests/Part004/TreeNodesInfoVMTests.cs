@@ -78,6 +78,7 @@ namespace BrilaVio.Tests.Part004
         [InlineData("batten", "DoorFraming", StudType.KingStud, "BattenDoorFraming_King_Studs")]
         [InlineData("roof", "WindowFraming", StudType.KingStud, "FloorWindowFraming_King_Studs")]
         [InlineData("floor", "Nogging", StudType.NoggingStud, "FloorNogging")]
+        [InlineData("floor", "WindowFraming", StudType.INVALID, "FloorOpeningFrame")]
         [InlineData("log", "Bottom_Plate_Cut", StudType.BottomStud, "LogWallFraming_Bottom_Plate_Cut")]
         [InlineData("wall", "DoorFraming", StudType.BottomCripleStud, "DoorFraming")]
         [InlineData("wall", "Ridge", StudType.INVALID, "OpeningFrame")]

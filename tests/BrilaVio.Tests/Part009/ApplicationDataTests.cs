@@ -68,6 +68,8 @@ namespace BrilaVio.Tests.Part009
             Assert.Equal(5, read.A);
             Assert.Equal("q", read.B);
             Assert.Null(DeserializeXml(typeof(Cfg), "missing.xml"));
+            File.WriteAllText(GetFileName("c.xml", false), "<Cfg><A>");
+            Assert.Null(DeserializeXml(typeof(Cfg), "c.xml", true));
         }
 
         [Fact]

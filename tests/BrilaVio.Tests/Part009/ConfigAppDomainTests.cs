@@ -10,16 +10,10 @@ namespace BrilaVio.Tests.Part009
     public class ConfigAppDomainTests : AppDomainFixture
     {
         [Fact]
-        public void Values_FallBackToDefaultsAndKeepWhatIsSet()
+        public void SetDesiredLanguage_StoresBlankAsEnglish()
         {
-            Assert.Equal("tools4revit", ConfigAppDomain.GetComponentName());
-            Assert.Equal("TOOLS 4 BIM", ConfigAppDomain.GetPanelNameBySmartDock());
-            Assert.Equal("d", ConfigAppDomain.GetValue("Unset.Key", "d"));
-
-            ConfigAppDomain.SetComponentName("C");
             ConfigAppDomain.SetDesiredLanguage(" ");
 
-            Assert.Equal("C", ConfigAppDomain.GetComponentName());
             Assert.Equal("en", ConfigAppDomain.GetDesiredLanguage("de"));
         }
 

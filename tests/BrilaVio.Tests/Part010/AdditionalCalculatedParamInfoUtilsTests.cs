@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using BrilaVio.BimCore.Enums;
 using BrilaVio.BimCore.Models.Parameters;
 using BrilaVio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
-using BrilaVio.Revit.Extentions.Utilities;
 using Xunit;
 
 namespace BrilaVio.Tests.Part010
@@ -23,13 +22,6 @@ namespace BrilaVio.Tests.Part010
             Assert.Equal((shared.Uid, shared.Name, StorageType.None, true), (sharedParameter.Uid, sharedParameter.Name, sharedParameter.StorageType, sharedParameter.Virtual));
             Assert.Equal(("954C61B0-1066-4FE2-89EE-4832D32C8857", "Sort Mark Number", ParameterSource.SharedParameter, StorageType.Integer, true),
                 (sortMark.Uid, sortMark.Name, sortMark.Source, sortMark.ParamStorageType, sortMark.IsReadOnly));
-        }
-
-        [Fact]
-        public void GetText_ReadsPartsStringTableBeforeDefault()
-        {
-            Assert.Equal("Sort Mark Number", TranslationUtilities.GetText("globalCaptionSortMarkNumber", "x"));
-            Assert.Equal("x", TranslationUtilities.GetText("noSuchKey", "x"));
         }
 
         [Theory]

@@ -17,11 +17,7 @@ namespace BrilaVio.ElementUtils
             List<Element> elements = new List<Element>();
             foreach (ElementId id in uiDoc.Selection.GetElementIds())
             {
-                Element element = uiDoc.Document.GetElement(id);
-                if (element != null)
-                {
-                    elements.Add(element);
-                }
+                elements.Add(uiDoc.Document.GetElement(id));
             }
             return elements;
         }

@@ -9,7 +9,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Commands
 {
     /// <summary>
     /// Opens the part or sheathing settings tree on the configuration saved under the file name (a new one when
-    /// none is saved) and saves it when the window closes with OK.
+    /// none is saved or it cannot be read) and saves it when the window closes with OK.
     /// </summary>
     public abstract class PartOrSheathingConfigurationCommand<T> : IExternalCommand
         where T : class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
@@ -23,7 +23,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Commands
 
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            T configuration = (T)ApplicationData.DeserializeXml(typeof(T), _fileName) ?? new T();
+            T configuration = (T)ApplicationData.DeserializeXml(typeof(T), _fileName, true) ?? new T();
             if (new TreeConfigMainWindow(new PartOrSheathingConfigurationTreeWindowVM<T>(configuration)).ShowDialog() != true)
             {
                 return Result.Cancelled;

@@ -10,7 +10,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Commands
 {
     /// <summary>
     /// The Revit command that opens the smart assemblies settings tree on the saved settings (new ones when
-    /// none are saved) and saves them when the window closes with OK.
+    /// none are saved or they cannot be read) and saves them when the window closes with OK.
     /// </summary>
     [Transaction(TransactionMode.Manual)]
     public class SmartAssembliesConfigurationCommand : IExternalCommand
@@ -19,7 +19,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Commands
 
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            SmartAssembliesSettingsVM settings = (SmartAssembliesSettingsVM)ApplicationData.DeserializeXml(typeof(SmartAssembliesSettingsVM), FileName)
+            SmartAssembliesSettingsVM settings = (SmartAssembliesSettingsVM)ApplicationData.DeserializeXml(typeof(SmartAssembliesSettingsVM), FileName, true)
                 ?? new SmartAssembliesSettingsVM();
             SmartAssembliesTreeWindowVM viewModel = new SmartAssembliesTreeWindowVM(settings)
             {

@@ -39,7 +39,7 @@ namespace BrilaVio.BimCore.BusinessLogic.Measurement.Creators
 
         /// <summary>
         /// Dimensions the element between the two ends of its location curve, in the given view, else in the
-        /// provider's view, else in the active view, in the dimensioner's type (the rule's when none is set).
+        /// provider's view, else in the active view, in the dimensioner's type (the document's default when none is set).
         /// Returns the dimensions created; none for an element without a location curve.
         /// </summary>
         public IList<Dimension> MeasureElement(Element element, ElementMeasureRule rule, View view)
@@ -48,10 +48,6 @@ namespace BrilaVio.BimCore.BusinessLogic.Measurement.Creators
             if (!(element.Location is LocationCurve location))
             {
                 return res;
-            }
-            if (Dimensioner.DimensionType == null)
-            {
-                Dimensioner.DimensionType = rule.DimensionType;
             }
             View target = view ?? _viewProvider?.GetValue() ?? _uiDoc.ActiveView;
             XYZ start = location.Curve.GetEndPoint(0);
