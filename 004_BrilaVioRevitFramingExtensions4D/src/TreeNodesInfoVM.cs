@@ -927,7 +927,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
                         // Stud types not listed fall back to the node's own preview, which already
                         // carries any prefix set by the Get…Info methods.
-                        return WindowFraming.PreviewResourceImage;
+                        return tag == "OpeningFraming" ? OpeningFraming.PreviewResourceImage : WindowFraming.PreviewResourceImage;
 
                     case "DoorFraming":
                         switch (studType)

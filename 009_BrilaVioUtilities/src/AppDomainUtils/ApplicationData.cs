@@ -295,10 +295,10 @@ namespace BrilaVio.Utilities.AppDomainUtils
                             int nOk = 1;
                             do
                             {
-                                // The indexed name drops FileName's subfolders and lands directly
-                                // in Folder, unlike the unindexed path above.
+                                // The indexed name stays in the folder of the unindexed path,
+                                // including any subfolders of FileName.
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk.ToString() + Path.GetExtension(FileName);
-                                FullPath = Path.Combine(LocalApplicationData, newFileName);
+                                FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                                 nOk = nOk + 1;
                             } while (File.Exists(FullPath));
                         }
@@ -308,7 +308,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk2.ToString() + Path.GetExtension(FileName);
-                            FullPath = Path.Combine(LocalApplicationData, newFileName);
+                            FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                             nOk2 = nOk2 + 1;
                         } while (File.Exists(FullPath));
                         break;
@@ -401,7 +401,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk.ToString() + Path.GetExtension(FileName);
-                                FullPath = Path.Combine(ResourcePath, newFileName);
+                                FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                                 nOk = nOk + 1;
                             } while (File.Exists(FullPath));
                         }
@@ -411,7 +411,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk2.ToString() + Path.GetExtension(FileName);
-                            FullPath = Path.Combine(ResourcePath, newFileName);
+                            FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                             nOk2 = nOk2 + 1;
                         } while (File.Exists(FullPath));
                         break;
@@ -562,7 +562,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk.ToString() + Path.GetExtension(FileName);
-                                FullPath = Path.Combine(folder, newFileName);
+                                FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                                 nOk = nOk + 1;
                             } while (File.Exists(FullPath));
                         }
@@ -572,7 +572,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + nOk2.ToString() + Path.GetExtension(FileName);
-                            FullPath = Path.Combine(folder, newFileName);
+                            FullPath = Path.Combine(Path.GetDirectoryName(FullPath), newFileName);
                             nOk2 = nOk2 + 1;
                         } while (File.Exists(FullPath));
                         break;
@@ -688,8 +688,8 @@ namespace BrilaVio.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// The catchExceptions flag is not read. Every exception, including one thrown while
-        /// resolving the path, becomes a null result.
+        /// With catchExceptions, every exception, including one thrown while resolving the path,
+        /// becomes a null result; without it, the exception reaches the caller.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -705,7 +705,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
                 }
                 return null;
             }
-            catch(Exception)
+            catch(Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -739,18 +739,17 @@ namespace BrilaVio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Copy then delete rather than a move. The target is cleared first through the Delete
-        /// action so the copy does not hit an existing file. Any failure is swallowed, which can
-        /// leave both files or neither new file.
+        /// Copy then delete rather than a move. The copy overwrites an existing target, so a failed
+        /// copy leaves the target as it was. Any failure is swallowed, which can leave both files.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string FullPathOld = GetFileName(pathOld, false);
-                string FullPathNew = GetFileName(pathNew, true);
+                string FullPathNew = GetFileName(pathNew, false);
 
-                File.Copy(FullPathOld, FullPathNew);
+                File.Copy(FullPathOld, FullPathNew, true);
                 File.Delete(FullPathOld);
             }
             catch (Exception ex)
@@ -852,13 +851,13 @@ namespace BrilaVio.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            // Clears any existing destination first, because File.Copy without overwrite would
-            // throw. Returns an empty string when the copy fails.
-            string FullPathRevitEB = GetFileName(destinationFileName, true);
+            // Overwrites an existing destination, which a failed copy leaves as it was. Returns an
+            // empty string when the copy fails.
+            string FullPathRevitEB = GetFileName(destinationFileName, false);
 
             try
             {
-                System.IO.File.Copy(sourceFullFileName, FullPathRevitEB);
+                System.IO.File.Copy(sourceFullFileName, FullPathRevitEB, true);
                 return FullPathRevitEB;
             }
             catch { }

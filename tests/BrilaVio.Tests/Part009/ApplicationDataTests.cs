@@ -35,6 +35,18 @@ namespace BrilaVio.Tests.Part009
             Assert.Equal(oldFileKept, File.Exists(plain));
         }
 
+        [Fact]
+        public void GetFileNameInFolder_AddIndex_KeepsSubfolder()
+        {
+            string folder = Path.Combine(Root, "f");
+            string plain = GetFileNameInFolder("sub/a.xml", folder, FileExistsAction.None);
+            File.WriteAllText(plain, "x");
+
+            string result = GetFileNameInFolder("sub/a.xml", folder, FileExistsAction.AddIndex);
+
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(plain), "a1.xml"), result);
+        }
+
         [Theory]
         [InlineData("S", null, null, null, "S")]
         [InlineData("CLT", null, "ST", null, "ST")]

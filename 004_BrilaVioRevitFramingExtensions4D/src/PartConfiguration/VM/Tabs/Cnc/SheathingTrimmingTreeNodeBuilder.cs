@@ -137,11 +137,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 copy.Uid = System.Guid.NewGuid().ToString();
                 // The copy starts with the inverse of the original's layers.
                 copy.ValidForLayers.InverseUtilizedLayers();
-                _config.ConfigItems.Add(copy);
-
                 var newTab = CreateTab(copy);
 
                 tree.TabsProvider.Add(newTab);
+                _config.ConfigItems.Add(copy);
 
                 // Reassigning the source makes the tab control show the new tab before it is
                 // selected.
@@ -173,13 +172,12 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                     return;
                 }
 
-                _config.ConfigItems.Remove((tabsProvider.Data  as SheetingTrimmingConfig));
-
                 // The index is read before removal. For example, removing index 3 selects index 2,
                 // and removing index 0 selects the tab now at 0.
                 var indexOf = tree.TabsProvider.IndexOf(tabsProvider);
 
                 tree.TabsProvider.Remove(tabsProvider);
+                _config.ConfigItems.Remove((tabsProvider.Data  as SheetingTrimmingConfig));
 
                 _mainView.tc.ItemsSource = tree.TabsProvider;
 
