@@ -249,15 +249,15 @@ namespace BrilaVio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Rooted at an arbitrary caller-supplied Folder. If Folder is missing, only the subfolder
-        /// part of FileName is walked. Folder itself is never created directly, although
+        /// Rooted at an arbitrary caller-supplied Folder. If the file's folder is missing, only the
+        /// subfolder part of FileName is walked. Folder itself is never created directly, although
         /// CreateDirectory on the first nested segment creates its parents.
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
             string LocalApplicationData = Folder;
 
-            if (!Directory.Exists(LocalApplicationData))
+            if (!Directory.Exists(Path.GetDirectoryName(LocalApplicationData + "\\" + FileName)))
             {
                 // When FileName has no directory part, the split yields one empty segment. The
                 // loop then only appends a trailing backslash to Folder and creates it.

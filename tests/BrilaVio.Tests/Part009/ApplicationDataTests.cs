@@ -36,13 +36,12 @@ namespace BrilaVio.Tests.Part009
         }
 
         [Fact]
-        public void GetFileNameInFolder_AddIndex_KeepsSubfolder()
+        public void GetFileNameInFolder_CreatesAndKeepsSubfolder()
         {
-            string folder = Path.Combine(Root, "f");
-            string plain = GetFileNameInFolder("sub/a.xml", folder, FileExistsAction.None);
+            string plain = GetFileNameInFolder("sub/a.xml", Root, FileExistsAction.None);
             File.WriteAllText(plain, "x");
 
-            string result = GetFileNameInFolder("sub/a.xml", folder, FileExistsAction.AddIndex);
+            string result = GetFileNameInFolder("sub/a.xml", Root, FileExistsAction.AddIndex);
 
             Assert.Equal(Path.Combine(Path.GetDirectoryName(plain), "a1.xml"), result);
         }
