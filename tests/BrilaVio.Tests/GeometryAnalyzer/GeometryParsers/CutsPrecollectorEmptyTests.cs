@@ -4,7 +4,7 @@ using BrilaVio.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using BrilaVio.GeometryAnalyzer.Models;
 using Xunit;
 
-namespace BrilaVio.Tests.Part003
+namespace BrilaVio.Tests.GeometryAnalyzer.GeometryParsers
 {
     public class CutsPrecollectorEmptyTests
     {
