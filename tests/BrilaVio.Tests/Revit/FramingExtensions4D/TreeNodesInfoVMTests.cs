@@ -11,7 +11,7 @@ using BrilaVio.Revit.FramingExtensions4D.Forms.RP;
 using BrilaVio.Wpf.Extensions.ObservableCollections;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004
+namespace BrilaVio.Tests.Revit.FramingExtensions4D
 {
     /// <summary>
     /// The framing settings tree's node descriptors. GLOBAL_STATE and GLOBAL_SETTINGS are

@@ -7,7 +7,7 @@ using BrilaVio.Revit.FramingExtensions4D.Classes.DataClasses;
 using BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004.PartConfiguration
+namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
 {
     /// <summary>
     /// The part and sheathing settings trees built from a configuration. GLOBAL_STATE and

@@ -6,7 +6,7 @@ using BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using BrilaVio.Wpf.Extensions.EventsHandlers.WeakAction;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004.PartConfiguration
+namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
 {
     /// <summary>
     /// The CNC tab builders building their tabs from a configuration.

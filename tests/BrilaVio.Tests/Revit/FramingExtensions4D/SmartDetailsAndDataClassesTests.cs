@@ -7,7 +7,7 @@ using BrilaVio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004
+namespace BrilaVio.Tests.Revit.FramingExtensions4D
 {
     /// <summary>
     /// The Smart Details tabs read the desired language from the AppDomain, so these run in the

@@ -6,7 +6,7 @@ using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfi
 using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004
+namespace BrilaVio.Tests.Revit.FramingExtensions4D
 {
     /// <summary>
     /// The Smart Assemblies settings tree and its tab pictures. The tab captions read the string

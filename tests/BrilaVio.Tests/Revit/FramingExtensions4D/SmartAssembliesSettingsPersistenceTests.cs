@@ -4,7 +4,7 @@ using BrilaVio.Tests.Part009;
 using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004
+namespace BrilaVio.Tests.Revit.FramingExtensions4D
 {
     /// <summary>
     /// The Smart Assemblies command saves its settings with ApplicationData.SerializeXml and reads them back.

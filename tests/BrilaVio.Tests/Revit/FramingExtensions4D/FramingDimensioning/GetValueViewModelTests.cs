@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using BrilaVio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.MessageViewModels;
 using Xunit;
 
-namespace BrilaVio.Tests.Part004.FramingDimensioning
+namespace BrilaVio.Tests.Revit.FramingExtensions4D.FramingDimensioning
 {
     public class GetValueViewModelTests
     {
