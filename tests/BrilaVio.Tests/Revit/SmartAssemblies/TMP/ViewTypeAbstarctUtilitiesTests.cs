@@ -2,7 +2,7 @@ using BrilaVio.Revit.FramingExtensions4D.Classes.WorkShop;
 using BrilaVio.Revit.SmartAssemblies.TMP;
 using Xunit;
 
-namespace BrilaVio.Tests.Part006
+namespace BrilaVio.Tests.Revit.SmartAssemblies.TMP
 {
     public class ViewTypeAbstarctUtilitiesTests
     {
