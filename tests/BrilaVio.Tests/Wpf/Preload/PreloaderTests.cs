@@ -3,7 +3,7 @@ using System.Linq;
 using BrilaVio.Wpf.Preload;
 using Xunit;
 
-namespace BrilaVio.Tests.Part008
+namespace BrilaVio.Tests.Wpf.Preload
 {
     public class PreloaderTests
     {
