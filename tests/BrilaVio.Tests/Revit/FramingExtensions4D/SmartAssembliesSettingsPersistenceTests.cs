@@ -1,6 +1,6 @@
 using System.Linq;
 using BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies;
-using BrilaVio.Tests.Part009;
+using BrilaVio.Tests.Utilities;
 using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 

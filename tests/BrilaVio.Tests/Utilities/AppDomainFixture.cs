@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using BrilaVio.Utilities.AppDomainUtils;
 
-namespace BrilaVio.Tests.Part009
+namespace BrilaVio.Tests.Utilities
 {
     /// <summary>
     /// Points ApplicationData at a fresh temp folder and clears the AppDomain keys the tests set.

@@ -4,7 +4,7 @@ using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 using static BrilaVio.Utilities.AppDomainUtils.ApplicationData;
 
-namespace BrilaVio.Tests.Part009
+namespace BrilaVio.Tests.Utilities
 {
     [Collection("AppDomain")]
     public class ApplicationDataTests : AppDomainFixture

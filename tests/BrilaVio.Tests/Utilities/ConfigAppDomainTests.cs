@@ -4,7 +4,7 @@ using Ac.Products;
 using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 
-namespace BrilaVio.Tests.Part009
+namespace BrilaVio.Tests.Utilities
 {
     [Collection("AppDomain")]
     public class ConfigAppDomainTests : AppDomainFixture

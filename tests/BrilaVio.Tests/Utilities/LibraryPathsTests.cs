@@ -3,7 +3,7 @@ using Autodesk.Revit.UI;
 using BrilaVio.Utilities.AppDomainUtils;
 using Xunit;
 
-namespace BrilaVio.Tests.Part009
+namespace BrilaVio.Tests.Utilities
 {
     public class LibraryPathsTests
     {
