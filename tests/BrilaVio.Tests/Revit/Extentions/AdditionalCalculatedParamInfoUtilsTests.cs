@@ -4,7 +4,7 @@ using BrilaVio.BimCore.Models.Parameters;
 using BrilaVio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
 using Xunit;
 
-namespace BrilaVio.Tests.Part010
+namespace BrilaVio.Tests.Revit.Extentions
 {
     [Collection("AppDomain")]
     public class AdditionalCalculatedParamInfoUtilsTests
