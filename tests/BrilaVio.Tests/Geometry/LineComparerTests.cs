@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using BrilaVio.Geometry;
 using Xunit;
 
-namespace BrilaVio.Tests.Part011
+namespace BrilaVio.Tests.Geometry
 {
     public class LineComparerTests
     {
