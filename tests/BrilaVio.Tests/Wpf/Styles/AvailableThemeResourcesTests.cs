@@ -1,7 +1,7 @@
 using BrilaVio.Wpf.Styles;
 using Xunit;
 
-namespace BrilaVio.Tests.Part012
+namespace BrilaVio.Tests.Wpf.Styles
 {
     public class AvailableThemeResourcesTests
     {
