@@ -7,7 +7,7 @@ using BrilaVio.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using BrilaVio.Revit.FramingDimensioning.DataAccess.Repositories;
 using Xunit;
 
-namespace BrilaVio.Tests.Part014
+namespace BrilaVio.Tests.Revit.FramingDimensioning
 {
     public class SingleElementMeasurerGenericTests
     {
