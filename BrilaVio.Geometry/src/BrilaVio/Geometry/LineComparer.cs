@@ -18,9 +18,9 @@ namespace BrilaVio.Geometry
             {
                 // Hash comes from both endpoints' text in order, so reversed lines hash
                 // differently; Equals must treat them as unequal too, or duplicates can be missed.
-                string HashCode = string.Concat(GetEndPoint(obj, 0).ToString()
+                string endPointsText = string.Concat(GetEndPoint(obj, 0).ToString()
                                                 , GetEndPoint(obj, 1).ToString());
-                return HashCode.GetHashCode();
+                return endPointsText.GetHashCode();
             }
             catch { }
             // If reading endpoints throws, fall back to the default hash.
