@@ -6,7 +6,7 @@ namespace BrilaVio.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
     /// One row comparing an element's current mark with its proposed new mark; all values are plain
     /// strings, so no ordering or numeric rules are enforced here.
     /// </summary>
-    public class SortMarkViewItem : object
+    public class SortMarkViewItem
     {
         public string CurrentMark
         {
