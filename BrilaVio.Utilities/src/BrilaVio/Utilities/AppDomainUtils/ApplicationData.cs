@@ -969,7 +969,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF71.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.LibraryPathFull", "");
         }
 
 
@@ -988,7 +988,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         public static string GetComponentLibaryPath()
         {
 
-            return GetValue("PelreLiaRevitBidExtentionsF71.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.LibraryPath", "");
            
                          
         }
@@ -1009,7 +1009,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("BrilaVio.Domain.LibraryPath", "").ToString();
+                return GetValue("BrilaVio.Domain.LibraryPath", "");
             }
             catch
             {
@@ -1023,7 +1023,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -1182,7 +1182,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         public static string GetComponentDisplayName()
         {
 
-            return GetValue("PelreLiaRevitBidExtentionsF71.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.ComponentDisplayName", "");
         }
 
         /// <summary>
@@ -1201,7 +1201,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         public static string GetActiveFunction()
         {
 
-            return GetValue("PelreLiaRevitBidExtentionsF71.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.ActiveFunction", "");
         }
 
 
@@ -1212,7 +1212,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         public static string GetComponentName()
         {
 
-            return GetValue("PelreLiaRevitBidExtentionsF71.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.ComponentName", "tools4revit");
             
         }
 
@@ -1231,7 +1231,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF71.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.DisplayVersion", "");
         }
         /// <summary>
         /// Set Component Program Data Folder
@@ -1249,7 +1249,7 @@ namespace BrilaVio.Utilities.AppDomainUtils
         public static string GetComponentProgramDataForlder()
         {
 
-            return GetValue("PelreLiaRevitBidExtentionsF71.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF71.ProgramDataForlder", "");
         }
 
 
