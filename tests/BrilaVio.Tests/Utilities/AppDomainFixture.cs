@@ -23,7 +23,7 @@ namespace BrilaVio.Tests.Utilities
 
         protected AppDomainFixture()
         {
-            Root = Path.Combine(Path.GetTempPath(), "h1-" + Guid.NewGuid().ToString("N"));
+            Root = Path.Combine(Path.GetTempPath(), "BrilaVio-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Root, "config"));
             Directory.CreateDirectory(Path.Combine(Root, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
