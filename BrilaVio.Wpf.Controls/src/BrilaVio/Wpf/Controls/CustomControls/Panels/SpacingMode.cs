@@ -7,22 +7,6 @@ using System.Windows.Controls;
 namespace BrilaVio.Wpf.Controls.CustomControls.Panels
 {
     /// <summary>
-    /// Specifies the scrolling direction.
-    /// </summary>
-    public enum ScrollDirection
-    {
-        /// <summary>
-        /// Scroll vertically.
-        /// </summary>
-        Vertical,
-
-        /// <summary>
-        /// Scroll horizontally.
-        /// </summary>
-        Horizontal
-    }
-
-    /// <summary>
     /// Specifies when and how space is distributed around panel children.
     /// </summary>
     public enum SpacingMode
