@@ -59,15 +59,14 @@ namespace BrilaVio.Wpf.Controls.Converters
         {
             try
             {
-                var icon = _default;
                 // When the bound value is a Window, its Icon is set here as a side effect as well
                 // as returned.
                 if (value is Window window)
                 {
-                    window.Icon = icon;
+                    window.Icon = _default;
                 }
                 // Any other value, including null, still gets the default icon back.
-                return icon;
+                return _default;
             }
             catch (Exception ex)
             {
