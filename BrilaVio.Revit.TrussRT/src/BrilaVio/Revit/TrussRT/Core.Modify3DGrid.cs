@@ -21,12 +21,12 @@ namespace BrilaVio.Revit.TrussRT
             {
                 if (element is FamilyInstance)
                 {
-                    FamilyInstance f2 = (FamilyInstance)element;
+                    FamilyInstance familyInstance = (FamilyInstance)element;
                     // Matches on the start of the family name, so renamed variants sharing the
                     // prefix also count; only the first match in selection order is used.
-                    if (StringUtils.CompareByLeft(f2.Symbol.Family.Name, FAMILY_GRID_LEFTPART) == true)
+                    if (StringUtils.CompareByLeft(familyInstance.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
                     {
-                        instance = (FamilyInstance)f2;
+                        instance = familyInstance;
                         break;
                     }
                 }
