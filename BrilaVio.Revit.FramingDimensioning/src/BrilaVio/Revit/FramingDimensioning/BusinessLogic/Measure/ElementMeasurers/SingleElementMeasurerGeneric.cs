@@ -13,7 +13,7 @@ namespace BrilaVio.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
     /// <summary>
     /// Measures one element at a time using a single configured rule and optional view.
     /// </summary>
-    public class SingleElementMeasurerGeneric : IElementMeasurer<Autodesk.Revit.DB.Element>
+    public class SingleElementMeasurerGeneric : IElementMeasurer<Element>
     {
         private DocumentContainer _docH;
         private ElementMeasureRule _measurementRule;
