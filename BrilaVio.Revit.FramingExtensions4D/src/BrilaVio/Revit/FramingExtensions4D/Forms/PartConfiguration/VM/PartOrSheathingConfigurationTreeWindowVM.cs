@@ -151,7 +151,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         {
             partConfigurationVm.InitDisplayAttributes();
 
-            var sheathingDimensionsInnerTab = new GenericMouseMoveChangeImageTabProviderBase(
+            var sheathingDimensionsTab = new GenericMouseMoveChangeImageTabProviderBase(
                 "SheathingDimensionsTree_Tab1",
                 Ac.Mui.Localization.GetString("globalCaptionPartDimensions"),
                 @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\Images\Tabs\SheatingDimensions\",
@@ -175,7 +175,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             }
 
             var captionSheathingDimensions = Ac.Mui.Localization.GetString("globalCaptionPartDimensions");
-            var sheathingDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider> { sheathingDimensionsInnerTab };
+            var sheathingDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider> { sheathingDimensionsTab };
             var sheathingDimensions = new TreeViewNodeProvider(
                                                 captionSheathingDimensions,
                                                 sheathingDimensionsTabs,
@@ -272,11 +272,11 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 Data = partConfigurationVm.OpeningsSettings
             };
 
-            var captionOpeningMark = Ac.Mui.Localization.GetString("globalCaptionOpening");
-            var openingTabsSheatingMark = new ObservableCollectionEx<ITreeViewTabProvider> { openingTabSingleSheathing };
+            var captionOpening = Ac.Mui.Localization.GetString("globalCaptionOpening");
+            var openingTabs = new ObservableCollectionEx<ITreeViewTabProvider> { openingTabSingleSheathing };
             var openingNode = new TreeViewNodeProvider(
-                                    captionOpeningMark,
-                                    openingTabsSheatingMark,
+                                    captionOpening,
+                                    openingTabs,
                                     attribute: "Opening")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + (GLOBAL_STATE.IsSteelTool() ? "OpeningTree.png" : floorText + "paneling opening.png"),
@@ -307,10 +307,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var captionLconnection = Ac.Mui.Localization.GetString("globalCaptionLConnection");
             // Inner corner tab is listed before outer corner, which fixes the order the tabs
             // appear in.
-            var lOuterCornerInnerTabsSheating = new ObservableCollectionEx<ITreeViewTabProvider> { lInnerCornerTab, lOuterCornerTab };
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider> { lInnerCornerTab, lOuterCornerTab };
             var lConnectionNode = new TreeViewNodeProvider(
                                         captionLconnection,
-                                        lOuterCornerInnerTabsSheating,
+                                        lConnectionTabs,
                                         attribute: "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + (GLOBAL_STATE.IsSteelTool() ? "LConnectionTree.png" : floorText + "paneling L connection.png"),
@@ -339,10 +339,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
 
             var captionVconnection = Ac.Mui.Localization.GetString("globalCaptionVConnectionTree");
-            var vOuterCornerInnerTabsSheating = new ObservableCollectionEx<ITreeViewTabProvider> { vInnerCornerTab, vOuterCornerTab };
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider> { vInnerCornerTab, vOuterCornerTab };
             var vConnectionNode = new TreeViewNodeProvider(
                                         captionVconnection,
-                                        vOuterCornerInnerTabsSheating,
+                                        vConnectionTabs,
                                         attribute: "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + (GLOBAL_STATE.IsSteelTool() ? "VConnectionTree.png" : floorText + "paneling V connection.png"),
@@ -624,13 +624,13 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var lInnerCornerInnerTab = new LInnerCornerInnerTabProvider();
             lInnerCornerInnerTab.Data = sheathingConfigVm.LConnectionSettings.InnerCornerInnerSheatingSettings;
 
-            var captionGlobalCaptionLConnection = Ac.Mui.Localization.GetString("globalCaptionLConnection");
+            var captionLconnection = Ac.Mui.Localization.GetString("globalCaptionLConnection");
             // The order here sets the tab order: inner-layer tabs first (outer corner, then inner
             // corner), then the outer-layer tabs.
-            var lOuterCornerInnerTabsSheating = new ObservableCollectionEx<ITreeViewTabProvider> { lOuterCornerInnerTab, lInnerCornerInnerTab, lOuterCornerOuterTab, lInnerCornerOuterTab };
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider> { lOuterCornerInnerTab, lInnerCornerInnerTab, lOuterCornerOuterTab, lInnerCornerOuterTab };
             var lConnectionNode = new TreeViewNodeProvider(
-                                    captionGlobalCaptionLConnection,
-                                    lOuterCornerInnerTabsSheating,
+                                    captionLconnection,
+                                    lConnectionTabs,
                                     attribute: "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + (GLOBAL_STATE.IsSteelTool() ? "LConnectionTree.png" : floorText + "sheathing L connection.png"),
@@ -676,10 +676,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
 
             var captionVconnection = Ac.Mui.Localization.GetString("globalCaptionVConnectionTree");
-            var vOuterCornerInnerTabsSheating = new ObservableCollectionEx<ITreeViewTabProvider> { vOuterCornerInnerTab, vInnerCornerInnerTab, vOuterCornerOuterTab, vInnerConerOuterTab };
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider> { vOuterCornerInnerTab, vInnerCornerInnerTab, vOuterCornerOuterTab, vInnerConerOuterTab };
             var vConnectionNode = new TreeViewNodeProvider(
                                         captionVconnection,
-                                        vOuterCornerInnerTabsSheating,
+                                        vConnectionTabs,
                                         attribute: "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + (GLOBAL_STATE.IsSteelTool() ? "VConnectionTree.png" : floorText + "sheathing V connection.png"),
