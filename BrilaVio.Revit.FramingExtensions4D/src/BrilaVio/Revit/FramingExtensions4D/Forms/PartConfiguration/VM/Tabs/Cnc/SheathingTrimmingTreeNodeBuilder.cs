@@ -74,9 +74,9 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
             treeProvider.Data = treeProvider;
 
             // Tab order follows the configuration item order.
-            foreach (var staggerConfigItem in _config.ConfigItems)
+            foreach (var configItem in _config.ConfigItems)
             {
-                treeProvider.TabsProvider.Add(CreateTab(staggerConfigItem));
+                treeProvider.TabsProvider.Add(CreateTab(configItem));
             }
 
             return treeProvider;
@@ -107,7 +107,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// <summary>
         /// Adds a copy of the clicked tab's item, up to 10 items in total.
         /// </summary>
-        public void AddTab(TreeViewTabProviderWithAddRemove tabsProvider)
+        public void AddTab(TreeViewTabProviderWithAddRemove tabProvider)
         {
             try
             {
@@ -126,7 +126,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 
                 // An XML round trip makes a deep copy, so edits to the new tab do not change the
                 // original item.
-                var copy = ObjectCopier.CloneXML((tabsProvider.Data as SheetingTrimmingConfig));
+                var copy = ObjectCopier.CloneXML(tabProvider.Data as SheetingTrimmingConfig);
 
 
                 if (copy == null)
@@ -156,7 +156,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// <summary>
         /// Removes the clicked tab and its item, but always keeps at least one item.
         /// </summary>
-        public void RemoveTab(TreeViewTabProviderWithAddRemove tabsProvider)
+        public void RemoveTab(TreeViewTabProviderWithAddRemove tabProvider)
         {
             try
             {
@@ -174,10 +174,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 
                 // The index is read before removal. For example, removing index 3 selects index 2,
                 // and removing index 0 selects the tab now at 0.
-                var indexOf = tree.TabsProvider.IndexOf(tabsProvider);
+                var indexOf = tree.TabsProvider.IndexOf(tabProvider);
 
-                tree.TabsProvider.Remove(tabsProvider);
-                _config.ConfigItems.Remove((tabsProvider.Data  as SheetingTrimmingConfig));
+                tree.TabsProvider.Remove(tabProvider);
+                _config.ConfigItems.Remove(tabProvider.Data as SheetingTrimmingConfig);
 
                 _mainView.tc.ItemsSource = tree.TabsProvider;
 
