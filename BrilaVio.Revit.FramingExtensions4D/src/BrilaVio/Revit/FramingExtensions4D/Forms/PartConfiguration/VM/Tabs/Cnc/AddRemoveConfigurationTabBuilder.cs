@@ -80,7 +80,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// </summary>
         public TreeViewTabProviderWithAddRemove Build()
         {
-            var output = new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
+            return new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
             {
                 TAG = _tagName,
                 DisplayName = _displayName,
@@ -89,8 +89,6 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 GroupBoxDisplayName = _groupBoxDisplayName,
                 Data = _dataContext
             };
-
-            return output;
         }
     }
 }
