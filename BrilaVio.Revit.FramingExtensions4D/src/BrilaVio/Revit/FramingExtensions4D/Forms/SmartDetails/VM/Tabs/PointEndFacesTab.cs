@@ -23,7 +23,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
         /// is not valid.
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
-        public static extern bool DeleteObject(nint hObject);
+        public static extern bool DeleteObject(IntPtr hObject);
 
         public PointEndFacesTab( 
             WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,

@@ -24,7 +24,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
         /// is not valid.
         /// </summary>
         [DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
-        public static extern bool DeleteObject(nint hObject);
+        public static extern bool DeleteObject(IntPtr hObject);
 
         public PointSideFacesTab( 
             WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
