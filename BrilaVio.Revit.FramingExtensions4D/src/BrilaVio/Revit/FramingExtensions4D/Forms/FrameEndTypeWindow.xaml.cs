@@ -4,11 +4,11 @@ using System.Windows.Controls;
 namespace BrilaVio.Revit.FramingExtensions4D.Forms
 {
     /// <summary>
-    /// Логика взаимодействия для UserControl1.xaml
+    /// Логика взаимодействия для FrameEndTypeWindow.xaml
     /// </summary>
-    public partial class UserControl1 : Window, System.ComponentModel.INotifyPropertyChanged
+    public partial class FrameEndTypeWindow : Window, System.ComponentModel.INotifyPropertyChanged
     {
-        public UserControl1()
+        public FrameEndTypeWindow()
         {
             InitializeComponent();
         }
