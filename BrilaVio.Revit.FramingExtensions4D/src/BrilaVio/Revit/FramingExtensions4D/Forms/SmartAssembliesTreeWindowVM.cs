@@ -33,8 +33,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         /// </summary>
         public SmartAssembliesTreeWindowVM(SmartAssembliesSettingsVM sas, IEventAggregator eventAggregator=null):base(sas)
         {
-            SmartAssembliesSettingsVM _currentSettings = sas;
-            _currentSettings._eventAggregator = eventAggregator;
+            sas._eventAggregator = eventAggregator;
             _sas = sas;
             _sas.PropertyChanged += SettingsChangeed;
 
@@ -165,7 +164,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                 {
                     // Find returns the first item with IsSelected set, so if several are selected
                     // only that one decides the picture.
-                    PriorityItemOnOff<DimensionableItemType> selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
+                    PriorityItemOnOff<DimensionableItemType> selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
                     if (selectedPriority != null)
                     {
                         switch (selectedPriority.Item)
