@@ -33,7 +33,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         /// </summary>
         public SmartAssembliesTreeWindowVM(SmartAssembliesSettingsVM sas, IEventAggregator eventAggregator=null):base(sas)
         {
-            sas._eventAggregator = eventAggregator;
+            sas.EventAggregator = eventAggregator;
             _sas = sas;
             _sas.PropertyChanged += SettingsChangeed;
 

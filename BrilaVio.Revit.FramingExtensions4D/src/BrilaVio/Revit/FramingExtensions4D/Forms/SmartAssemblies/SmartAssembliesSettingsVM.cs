@@ -22,7 +22,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// Aggregator of the window that edits these settings; may be null.
         /// </summary>
         [XmlIgnore]
-        public IEventAggregator _eventAggregator;
+        public IEventAggregator EventAggregator;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
