@@ -52,12 +52,12 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
 
 
-            TestInit();
+            InitTreeNodes();
 
 
         }
 
-        void TestInit()
+        void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider common = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimentioningRules = new DimensioningRulesTabProvider();
