@@ -64,14 +64,14 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             NonStandartCutsTabProvider nsCuts = new NonStandartCutsTabProvider();
             StandartCutsTabProvider cuts = new StandartCutsTabProvider();
             OpeningsTabProvider openings = new OpeningsTabProvider();
-            MeSlitOnEqualityTabProvider MeSplitOnEquality = new MeSlitOnEqualityTabProvider();
+            MeSlitOnEqualityTabProvider meSplitOnEquality = new MeSlitOnEqualityTabProvider();
             SmartDimensioningTabProvider smartDimensioning = new SmartDimensioningTabProvider();
 
 
             #region Tree Nodes Definition and filling
             string mainTabName = "Main Element Geometry";
             ObservableCollectionEx<ITreeViewTabProvider> mainTabGeometry = new ObservableCollectionEx<ITreeViewTabProvider>()
-            { common, dimentioningRules, nsCuts, cuts, openings, MeSplitOnEquality };
+            { common, dimentioningRules, nsCuts, cuts, openings, meSplitOnEquality };
             TreeViewNodeProvider mainTree = new TreeViewNodeProvider(mainTabName, mainTabGeometry, "MainElementGeometry")
             {
                 ImageResourceName = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\MainGeometry.png"
@@ -258,23 +258,23 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             {
                 // Suffixes follow the order F, S, B. For example, front and back give
                 // CommonDimensioningFB.png, and none gives CommonDimensioning.png.
-                string front = @"CommonDimensioning";
+                string imageName = @"CommonDimensioning";
                 if (settings.MainElementPriorities.Front())
                 {
-                    front += "F";
+                    imageName += "F";
                 }
                 if (settings.MainElementPriorities.Side())
                 {
-                    front += "S";
+                    imageName += "S";
                 }
                 if (settings.MainElementPriorities.Back())
                 {
-                    front += "B";
+                    imageName += "B";
                 }
 
-                front += ".png";
+                imageName += ".png";
 
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + front;
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
             }
             catch { }
         }
@@ -466,16 +466,16 @@ if (settings.PositioningRule == DimensionPositioningRules.NoRule)
 
                 // Gives JointDimensions.png, or JointDimensionsJ.png when splitting on equality is
                 // on.
-                string y = @"JointDimensions";
+                string imageName = @"JointDimensions";
 
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
                 {
-                    y += "J";
+                    imageName += "J";
                 }
-                y += ".png";
+                imageName += ".png";
 
 
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + y;
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
             }
             catch { }
         }
