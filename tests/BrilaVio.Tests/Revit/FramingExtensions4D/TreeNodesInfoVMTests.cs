@@ -45,7 +45,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             Assert.Equal("Bridging", steel.Nogging.PreviewResourceImage);
 
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
-            Assert.Equal(FrameHostType.FloorFrame, floor.Ft);
+            Assert.Equal(FrameHostType.FloorFrame, floor.HostType);
             Assert.Equal("Ridge Joist", floor.Ridge.DisplayName);
             Assert.Equal(PH + @"Tree\FloorFrame\Noging.png", floor.Nogging.ResourceImage);
             Assert.Equal("FloorNogging", floor.Nogging.PreviewResourceImage);
@@ -153,7 +153,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
 
             var target = new TreeNodesInfoVM();
             info.SetTo(target);
-            Assert.Equal(FrameHostType.FloorFrame, target.Ft);
+            Assert.Equal(FrameHostType.FloorFrame, target.HostType);
             Assert.Same(info.Nogging, target.Nogging);
         }
     }

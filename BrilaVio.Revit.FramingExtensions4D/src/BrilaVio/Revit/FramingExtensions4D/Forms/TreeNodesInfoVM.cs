@@ -21,9 +21,9 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         /// </summary>
         private const string PackHeader = "pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\";
 
-        private DefaultConfig.Config.ConfigurationType ct;
-        public FrameHostType Ft { get { return _ft; } set { _ft = value; } }
-        public DefaultConfig.Config.ConfigurationType Ct { get { return ct; } set { ct = value; } }
+        private DefaultConfig.Config.ConfigurationType _configurationType;
+        public FrameHostType HostType { get { return _hostType; } set { _hostType = value; } }
+        public DefaultConfig.Config.ConfigurationType ConfigurationType { get { return _configurationType; } set { _configurationType = value; } }
 
         public TreeNodeInfoVM CommonSettings { get { return _commonSettings; } set { _commonSettings = value; } }
         public TreeNodeInfoVM WallFraming { get { return _wallFraming; } set { _wallFraming = value; } }
@@ -53,7 +53,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         /// </summary>
         public TreeNodesInfoVM(FrameHostType ft, Autodesk.Revit.DB.Structure.StructuralMaterialType mt = Autodesk.Revit.DB.Structure.StructuralMaterialType.Wood) : this()
         {
-            Ft = ft;
+            HostType = ft;
             if (ft != FrameHostType.WallFrame)
             {
                 if (ft == FrameHostType.RoofFrame)
@@ -98,9 +98,9 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             }
         }
         /// <summary>
-        /// The default is FloorFrame, but every constructor path and factory sets Ft explicitly.
+        /// The default is FloorFrame, but every constructor path and factory sets HostType explicitly.
         /// </summary>
-        FrameHostType _ft = FrameHostType.FloorFrame;
+        FrameHostType _hostType = FrameHostType.FloorFrame;
 
         TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionCommonSettings"),
                           PackHeader + @"Tree\Common_Settings.png",
@@ -168,7 +168,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
           
         /// <summary>
         /// The wall framing caption is read from global state at construction time. A roof tool
-        /// replaces it with the roof plate caption whatever Ft is later set to.
+        /// replaces it with the roof plate caption whatever HostType is later set to.
         /// </summary>
         public TreeNodesInfoVM()
         {
@@ -187,8 +187,8 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetFloorInfo()
         {
             TreeNodesInfoVM res = new TreeNodesInfoVM();
-            res.Ft = FrameHostType.FloorFrame;
-            res.Ct = DefaultConfig.Config.ConfigurationType.Wood;
+            res.HostType = FrameHostType.FloorFrame;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.Wood;
 
             res.CommonSettings.ResourceImage = PackHeader + @"Tree\FloorFrame\Common_Settings.png";
             res.WallFraming.ResourceImage = PackHeader + @"Tree\FloorFrame\Wall_Framing.png";
@@ -256,8 +256,8 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetRoofInfo()
         {
             TreeNodesInfoVM res = new TreeNodesInfoVM();
-            res.Ft = FrameHostType.RoofFrame;
-            res.Ct = DefaultConfig.Config.ConfigurationType.Wood;
+            res.HostType = FrameHostType.RoofFrame;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.Wood;
 
             res.CommonSettings.ResourceImage = PackHeader + @"Tree\RoofFrame\Common_Settings.png";
             res.WallFraming.ResourceImage = PackHeader + @"Tree\RoofFrame\Wall_Framing.png";
@@ -326,7 +326,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             // The ft argument is not used. The log tree is always built as a wall host, so the
             // floor and roof replacement in the constructor never runs here.
             TreeNodesInfoVM res =  new TreeNodesInfoVM(FrameHostType.WallFrame);
-            res.Ct = DefaultConfig.Config.ConfigurationType.WoodLog;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.WoodLog;
             res.CommonSettings.ResourceImage = PackHeader + @"Tree\Log\Common_Settings.png";
             res.CommonSettings.PreviewResourceImage = "LogWallFrame";
 
@@ -393,10 +393,10 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         }
         public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, DefaultConfig.Config.ConfigurationType cf)
         {
-            // Built as a wall host whatever ft is. The cf argument decides Ct, and visibility
-            // helpers read Ct.
+            // Built as a wall host whatever ft is. The cf argument decides ConfigurationType, and visibility
+            // helpers read ConfigurationType.
             TreeNodesInfoVM res = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            res.Ct = cf;
+            res.ConfigurationType = cf;
             res.CommonSettings.ResourceImage = PackHeader + @"Tree\Nail\Common_Settings.png";
             res.CommonSettings.PreviewResourceImage = "NailerWallFrame";
 
@@ -418,7 +418,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
             // This is hidden in the concrete tool unless OPEN_ALL_TREE is set. See
             // IsConcreteVisible.
-            res.Nogging.IsVisible = IsHorizontalNoggingVisible(res.Ct);
+            res.Nogging.IsVisible = IsHorizontalNoggingVisible(res.ConfigurationType);
             res.Nogging2.IsVisible = true;
 
             // This is set to true again further down, so the final value is visible.
@@ -444,7 +444,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             // The node set comes from GetSidingInfo, which itself starts from GetLogInfo. Only the
             // values below differ from plain siding.
             TreeNodesInfoVM res = GetSidingInfo(ft);
-            res.Ct = DefaultConfig.Config.ConfigurationType.VerticalSiding;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.VerticalSiding;
             res.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
 
             res.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
@@ -475,11 +475,11 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
         {
             // This starts from the log tree and changes only the configuration type, captions and
-            // images that differ. Ct must be set before IsRidgeVisible, IsBraceVisible and
+            // images that differ. ConfigurationType must be set before IsRidgeVisible, IsBraceVisible and
             // IsHorizontalNoggingVisible are called, even though those helpers currently ignore
             // it.
             TreeNodesInfoVM res = GetLogInfo(ft);
-            res.Ct = DefaultConfig.Config.ConfigurationType.Siding;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.Siding;
             res.CommonSettings.PreviewResourceImage = "SidingWallFrame";
             res.Nogging.DisplayName = FramingLocalizationUtils.GetString("enumFrameLayerTypeSiding", "Horizontal Siding");
             res.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding", "");
@@ -545,13 +545,13 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                 res.DoorFraming.IsVisible      = false;
                 res.LConnection.IsVisible      = false;
                 res.FConnection.IsVisible      = true;
-                res.Ridge.IsVisible            =   IsRidgeVisible(res.Ct);
+                res.Ridge.IsVisible            =   IsRidgeVisible(res.ConfigurationType);
                 res.VConnection.IsVisible      = false;
                 res.TConnection.IsVisible      = false;
                 res.Nogging2.IsVisible         = true;
                 res.Brace.IsVisible            = false;
                 res.VerticalNogging.IsVisible  = true;
-                res.Nogging.IsVisible          = IsHorizontalNoggingVisible(res.Ct);
+                res.Nogging.IsVisible          = IsHorizontalNoggingVisible(res.ConfigurationType);
 
                 // The resource keys are spelled "glocal…". A lookup must use that exact spelling,
                 // and the empty default gives a blank caption if a key is absent.
@@ -587,7 +587,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
                 res.LConnection.IsVisible =true;
                 res.FConnection.IsVisible = true;
-                res.Ridge.IsVisible =       IsRidgeVisible(res.Ct);
+                res.Ridge.IsVisible =       IsRidgeVisible(res.ConfigurationType);
                 res.TConnection.IsVisible = true;
 
             }
@@ -595,13 +595,13 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             // These settings run after both branches and override them. Ridge in particular is set
             // again with the same helper, so its branch values have no effect.
             res.CutOpenings.IsVisible = true;
-            res.Ridge.IsVisible =  IsRidgeVisible(res.Ct);
+            res.Ridge.IsVisible =  IsRidgeVisible(res.ConfigurationType);
             res.HorAdditionalElements.IsVisible = true;
 
             res.VerAdditionalElements.IsVisible = true;
             // In the concrete tool Brace is hidden unless OPEN_ALL_TREE is set. This also replaces
             // the false that GetLogInfo set.
-            res.Brace.IsVisible = IsBraceVisible(res.Ct);
+            res.Brace.IsVisible = IsBraceVisible(res.ConfigurationType);
             res.DetailsOnStud.IsVisible = false;
             res.VertHolesElements.IsVisible = false;
             res.DetailsOnHorElements.IsVisible = false;
@@ -642,7 +642,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             // Batten builds on siding, which builds on log, so anything not set here keeps the
             // siding or log value for the same host.
             TreeNodesInfoVM res = GetSidingInfo(ft);
-            res.Ct = DefaultConfig.Config.ConfigurationType.Batting;
+            res.ConfigurationType = DefaultConfig.Config.ConfigurationType.Batting;
             res.CommonSettings.PreviewResourceImage = "SidingWallFrame";
             // This is a fixed English caption. The floor and roof branch replaces it with
             // "Batten", and the wall branch replaces it with a localized key.
@@ -715,7 +715,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                 res.WallFraming.IsVisible = true;
                 res.LConnection.IsVisible = false;
                 res.FConnection.IsVisible = true;
-                res.Ridge.IsVisible = IsRidgeVisible(res.Ct);
+                res.Ridge.IsVisible = IsRidgeVisible(res.ConfigurationType);
                 res.TConnection.IsVisible = false;
                 res.Nogging2.IsVisible = false;
 
@@ -739,7 +739,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
                 res.LConnection.IsVisible = true;
                 res.FConnection.IsVisible = true;
-                res.Ridge.IsVisible =       IsRidgeVisible(res.Ct);
+                res.Ridge.IsVisible =       IsRidgeVisible(res.ConfigurationType);
 
 
             }
@@ -759,8 +759,8 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         {
             if (TreeInfo != null)
             {
-                TreeInfo.Ct = Ct;
-                TreeInfo.Ft = Ft;
+                TreeInfo.ConfigurationType = ConfigurationType;
+                TreeInfo.HostType = HostType;
                 TreeInfo.CommonSettings = CommonSettings;
                 TreeInfo.WallFraming = WallFraming;
                 TreeInfo.WindowFraming = WindowFraming;
@@ -877,14 +877,14 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// This maps a tab tag and member type to a preview resource name. The prefix depends on
-        /// Ct: Siding shares the "Log" pictures, and Wood gets "Floor" only for non-wall hosts.
+        /// ConfigurationType: Siding shares the "Log" pictures, and Wood gets "Floor" only for non-wall hosts.
         /// Wood walls and any configuration type not listed get no prefix. For example, Batten with
         /// DoorFraming and KingStud gives "BattenDoorFraming_King_Studs".
         /// </summary>
         public string GetPreviewImage(string tag, StudType studType)
         {
             string prefix = "";
-            switch (Ct)
+            switch (ConfigurationType)
             {
                 case DefaultConfig.Config.ConfigurationType.VerticalSiding:
                     prefix = "VerticalSiding";
@@ -897,7 +897,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                     prefix = "Batten"; 
                     break;
                 case DefaultConfig.Config.ConfigurationType.Wood:
-                    if (Ft != FrameHostType.WallFrame)
+                    if (HostType != FrameHostType.WallFrame)
                     {
                         // The "Floor" prefix is used for roof hosts as well.
                         prefix = "Floor";
@@ -1014,7 +1014,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                                                 provider.TAG != "JoinedOpeningBottomTrimmer" &&
                                                 provider.TAG != "JoinedTrimmerCustomType")
                                                 {
-                                                    string tabName = GetTabName(Ct, provider.TAG,
+                                                    string tabName = GetTabName(ConfigurationType, provider.TAG,
                                                         provider.GroupName, provider.StudsType, mt
                                                     );
 
@@ -1063,7 +1063,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                                                                         if (source.TAG != "CustomHeaderSill" &&
                                                                             source.TAG != "CustomDisplayName")
                                                                         {
-                                                                            string tabName = GetTabName(Ct, source.TAG,
+                                                                            string tabName = GetTabName(ConfigurationType, source.TAG,
                                                                                 source.GroupName, source.StudsType, mt
                                                                             );
 
