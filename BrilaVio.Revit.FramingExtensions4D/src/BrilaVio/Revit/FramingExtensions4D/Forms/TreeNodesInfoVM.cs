@@ -229,23 +229,23 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             res.VConnection.IsVisible = false;
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
-            string prexif = "Floor";
+            string prefix = "Floor";
 
             // Each preview name is prefixed exactly once. "OpeningFrame" becomes
             // "FloorOpeningFrame" and "Nogging" becomes "FloorNogging". Running this block twice
             // on the same instance would give "FloorFloor…".
-            res.WallFraming.PreviewResourceImage = prexif + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = prexif + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = prexif + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = prexif + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = prexif + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = prexif + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = prexif + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = prexif + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = prexif + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = prexif + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = prexif + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = prexif + res.VerticalNogging.PreviewResourceImage;
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
 
             // This assignment leaves Brace's preview unchanged, so floors keep the unprefixed
             // "Bracing" picture.
@@ -298,22 +298,22 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             // Roofs reuse the floor ridge caption key.
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
-            string prexif = "Roof";
+            string prefix = "Roof";
 
             // These are the same prefix rules as GetFloorInfo but with "Roof". For example,
             // "Nogging" becomes "RoofNogging".
-            res.WallFraming.PreviewResourceImage = prexif + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = prexif + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = prexif + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = prexif + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = prexif + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = prexif + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = prexif + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = prexif + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = prexif + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = prexif + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = prexif + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = prexif + res.VerticalNogging.PreviewResourceImage;
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
 
             // This assignment leaves Brace's preview unchanged, so roofs keep the unprefixed
             // "Bracing" picture.
