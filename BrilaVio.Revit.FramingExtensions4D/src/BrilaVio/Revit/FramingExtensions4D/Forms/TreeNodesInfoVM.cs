@@ -569,7 +569,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             {
                 res.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
 
-                // This is replaced by line 507, so the VerticalNoging.png path is what remains.
+                // This is replaced a few lines below, so the VerticalNoging.png path is what remains.
                 res.VerticalNogging.ResourceImage = PackHeader + @"Tree\VerticalSiding\Noging.png";
                 res.Nogging2.PreviewResourceImage = "NoggingNotAlternating";
 
