@@ -159,7 +159,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string n = "DimensionPrioritySide";
+                string imageName = "DimensionPrioritySide";
                 try
                 {
                     // Find returns the first item with IsSelected set, so if several are selected
@@ -169,16 +169,16 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                     {
                         switch (selectedPriority.Item)
                         {
-                            case DimensionableItemType.HostedElements: n += "HE"; break;
-                            case DimensionableItemType.Openings: n += "OO"; break;
-                            case DimensionableItemType.HostedMasses: n += "WS"; break;
-                            case DimensionableItemType.HostedSteelElements: n += "HE"; break;
-                            case DimensionableItemType.ClosedLoopHoles: n += "HH"; break;
-                            case DimensionableItemType.TotalDimenison: n += "TD"; break;
-                            case DimensionableItemType.CutOpeningByDepth: n += "SC"; break;
-                            case DimensionableItemType.CutOpeningNonStandart: n += "NC"; break;
-                            case DimensionableItemType.CutHole: n += "PC"; break;
-                            case DimensionableItemType.Rebar: n += "RB"; break;
+                            case DimensionableItemType.HostedElements: imageName += "HE"; break;
+                            case DimensionableItemType.Openings: imageName += "OO"; break;
+                            case DimensionableItemType.HostedMasses: imageName += "WS"; break;
+                            case DimensionableItemType.HostedSteelElements: imageName += "HE"; break;
+                            case DimensionableItemType.ClosedLoopHoles: imageName += "HH"; break;
+                            case DimensionableItemType.TotalDimenison: imageName += "TD"; break;
+                            case DimensionableItemType.CutOpeningByDepth: imageName += "SC"; break;
+                            case DimensionableItemType.CutOpeningNonStandart: imageName += "NC"; break;
+                            case DimensionableItemType.CutHole: imageName += "PC"; break;
+                            case DimensionableItemType.Rebar: imageName += "RB"; break;
                         }
                     }
                 }
@@ -187,7 +187,7 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
                 // priority, e.g. Openings gives DimensionPrioritySideOO.png. With no selection, or
                 // a type not listed, the plain DimensionPrioritySide.png is used. HostedElements
                 // and HostedSteelElements share the HE picture.
-                this.TabOutterImage = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\" + n + ".png";
+                this.TabOutterImage = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\" + imageName + ".png";
             }
             catch { }
         }
@@ -413,21 +413,21 @@ if (settings.PositioningRule == DimensionPositioningRules.NoRule)
         {
             try
             {
-                string o = "Openings";
+                string imageName = "Openings";
 
                 if (settings.PositioningRule == DimensionPositioningRules.HorizontalAndVertical)
                 {
-                    o += "TL";
+                    imageName += "TL";
                 }
                 else
 if (settings.PositioningRule == DimensionPositioningRules.NoRule)
                 {
-                    o += "NS";
+                    imageName += "NS";
                 }
 
                 if (settings.JoinOpeningsInOneLine)
                 {
-                    o += "J";
+                    imageName += "J";
                 }
 
 
@@ -435,16 +435,16 @@ if (settings.PositioningRule == DimensionPositioningRules.NoRule)
                 // therefore ends in exactly one of these, e.g. OpeningsTLJDO.png.
                 if (settings.CutIsOpeningIfBiggerThen > 4)
                 {
-                    o += "DO";
+                    imageName += "DO";
                 }
                 else
                 {
-                    o += "DC";
+                    imageName += "DC";
                 }
 
-                o += ".png";
+                imageName += ".png";
 
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + o;
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
             }
             catch { }
         }
