@@ -295,19 +295,19 @@ namespace BrilaVio.Revit.FramingExtensions4D.Forms
             try
             {
                 // Only these two rules add a suffix; any other rule shows DimensioningRules.png.
-                string td = "DimensioningRules";
+                string imageName = "DimensioningRules";
 
                 if (settings.PositioningRule == DimensionPositioningRules.HorizontalAndVertical)
                 {
-                    td += "TL";
+                    imageName += "TL";
                 }
                 if (settings.PositioningRule == DimensionPositioningRules.NoRule)
                 {
-                    td += "NS";
+                    imageName += "NS";
                 }
-                td += ".png";
+                imageName += ".png";
 
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + td;
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
             }
             catch { }
         }
