@@ -15,8 +15,8 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
     [Collection("AppDomain")]
     public class SmartAssembliesTreeWindowVMTests
     {
-        private const string P = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\";
-        private const string R = @"..\Resources\Images\SM\Tabs\";
+        private const string SmartAssembliesImages = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\";
+        private const string TabImages = @"..\Resources\Images\SM\Tabs\";
 
         private static ITreeViewTabProvider Tab(SmartAssembliesTreeWindowVM vm, string tag)
         {
@@ -30,7 +30,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
 
             Assert.Equal("Main Element Geometry|Smart Dimensions|Dimensioning Priority & Notes|Note Positioning",
                 string.Join("|", vm.TreeNodes.Select(x => x.DisplayName)));
-            Assert.Equal(P + @"Tree\NotePositioning.png", vm.TreeNodes[3].ImageResourceName);
+            Assert.Equal(SmartAssembliesImages + @"Tree\NotePositioning.png", vm.TreeNodes[3].ImageResourceName);
             Assert.Equal("CommonDimensioningInView,DimensioningRules,NonStandartCuts,StandartCuts,Openings,MESlitOnEquality",
                 string.Join(",", vm.TreeNodes[0].TabsProvider.Select(x => x.TAG)));
             Assert.Equal("Smart Dimensions", Tab(vm, "SmartDimensioningTabTemplate").DisplayName);
@@ -42,10 +42,10 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             var sas = new SmartAssembliesSettingsVM { PositioningRule = DimensionPositioningRules.NoRule };
             var vm = new SmartAssembliesTreeWindowVM(sas);
 
-            Assert.Equal(R + "DimensioningRulesNS.png", Tab(vm, "DimensioningRules").TabInnerImage);
-            Assert.Equal(R + "OpeningsNSDC.png", Tab(vm, "Openings").TabInnerImage);
-            Assert.Equal(R + "CommonDimensioningF.png", Tab(vm, "CommonDimensioningInView").TabInnerImage);
-            Assert.Equal(P + @"TabSide\DimensionPrioritySide.png", Tab(vm, "DimensioningPriority").TabOutterImage);
+            Assert.Equal(TabImages + "DimensioningRulesNS.png", Tab(vm, "DimensioningRules").TabInnerImage);
+            Assert.Equal(TabImages + "OpeningsNSDC.png", Tab(vm, "Openings").TabInnerImage);
+            Assert.Equal(TabImages + "CommonDimensioningF.png", Tab(vm, "CommonDimensioningInView").TabInnerImage);
+            Assert.Equal(SmartAssembliesImages + @"TabSide\DimensionPrioritySide.png", Tab(vm, "DimensioningPriority").TabOutterImage);
 
             sas.PositioningRule = DimensionPositioningRules.HorizontalAndVertical;
             sas.JoinStandartCuts = true;
@@ -55,22 +55,22 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             sas.MainElementPriorities.Priorities[2].IsSelected = true;
             sas.DimesnionPrioritys.Priority.Find(x => x.Item == DimensionableItemType.HostedSteelElements).IsSelected = true;
 
-            Assert.Equal(R + "StandartCutsTLJALL.png", Tab(vm, "StandartCuts").TabInnerImage);
-            Assert.Equal(R + "OpeningsTLDO.png", Tab(vm, "Openings").TabInnerImage);
-            Assert.Equal(R + "JointDimensionsJ.png", Tab(vm, "MESlitOnEquality").TabInnerImage);
-            Assert.Equal(R + "CommonDimensioningFB.png", Tab(vm, "CommonDimensioningInView").TabInnerImage);
-            Assert.Equal(P + @"TabSide\DimensionPrioritySideHE.png", Tab(vm, "DimensioningPriority").TabOutterImage);
+            Assert.Equal(TabImages + "StandartCutsTLJALL.png", Tab(vm, "StandartCuts").TabInnerImage);
+            Assert.Equal(TabImages + "OpeningsTLDO.png", Tab(vm, "Openings").TabInnerImage);
+            Assert.Equal(TabImages + "JointDimensionsJ.png", Tab(vm, "MESlitOnEquality").TabInnerImage);
+            Assert.Equal(TabImages + "CommonDimensioningFB.png", Tab(vm, "CommonDimensioningInView").TabInnerImage);
+            Assert.Equal(SmartAssembliesImages + @"TabSide\DimensionPrioritySideHE.png", Tab(vm, "DimensioningPriority").TabOutterImage);
 
             sas.DimesnionPrioritys.Priority.Find(x => x.Item == DimensionableItemType.Openings).IsSelected = true;
-            Assert.Equal(P + @"TabSide\DimensionPrioritySideOO.png", Tab(vm, "DimensioningPriority").TabOutterImage);
+            Assert.Equal(SmartAssembliesImages + @"TabSide\DimensionPrioritySideOO.png", Tab(vm, "DimensioningPriority").TabOutterImage);
 
             var notes = sas.DimesnionPrioritys.NotePositioningSettings;
             notes.NoteUnderlineTop = true;
             notes.NoteUnderlineRight = true;
             notes.JoinDimensionCorners = true;
-            Assert.Equal(R + "NotePositioningC.png", Tab(vm, "NotesPositioning").TabInnerImage);
+            Assert.Equal(TabImages + "NotePositioningC.png", Tab(vm, "NotesPositioning").TabInnerImage);
             notes.PutNoteUnderlines = true;
-            Assert.Equal(R + "NotePositioningTRC.png", Tab(vm, "NotesPositioning").TabInnerImage);
+            Assert.Equal(TabImages + "NotePositioningTRC.png", Tab(vm, "NotesPositioning").TabInnerImage);
         }
 
         [Fact]
@@ -79,12 +79,12 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             var sas = new SmartAssembliesSettingsVM();
             var vm = new SmartAssembliesTreeWindowVM(sas);
             sas.DimesnionPrioritys.Priority.Insert(0, new PriorityItemOnOff<DimensionableItemType>(DimensionableItemType.Rebar, true));
-            Assert.Equal(P + @"TabSide\DimensionPrioritySide.png", Tab(vm, "DimensioningPriority").TabOutterImage);
+            Assert.Equal(SmartAssembliesImages + @"TabSide\DimensionPrioritySide.png", Tab(vm, "DimensioningPriority").TabOutterImage);
 
             sas.VisibilityMainElement.ShowMainElement = false;
 
             Assert.True(sas.VisibilityMainElement.IsModified);
-            Assert.Equal(P + @"TabSide\DimensionPrioritySideRB.png", Tab(vm, "DimensioningPriority").TabOutterImage);
+            Assert.Equal(SmartAssembliesImages + @"TabSide\DimensionPrioritySideRB.png", Tab(vm, "DimensioningPriority").TabOutterImage);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
     [Collection("AppDomain")]
     public class TreeNodesInfoVMTests : IDisposable
     {
-        private const string PH = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\";
+        private const string PackHeader = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\Resources\Images\";
 
         public void Dispose()
         {
@@ -36,18 +36,18 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             Assert.Equal("Wall Framing", wall.WallFraming.DisplayName);
             Assert.Equal("Common Settings", wall.CommonSettings.DisplayName);
             Assert.Equal("Free End Connection", wall.FConnection.DisplayName);
-            Assert.Equal(PH + @"Tree\Noging.png", wall.Nogging.ResourceImage);
+            Assert.Equal(PackHeader + @"Tree\Noging.png", wall.Nogging.ResourceImage);
             Assert.Equal("Bridging", wall.Nogging2.PreviewResourceImage);
             Assert.True(wall.DoorFraming.IsVisible);
 
             var steel = new TreeNodesInfoVM(FrameHostType.WallFrame, StructuralMaterialType.Steel);
-            Assert.Equal(PH + @"Tree\Bridging.png", steel.Nogging.ResourceImage);
+            Assert.Equal(PackHeader + @"Tree\Bridging.png", steel.Nogging.ResourceImage);
             Assert.Equal("Bridging", steel.Nogging.PreviewResourceImage);
 
             var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
             Assert.Equal(FrameHostType.FloorFrame, floor.HostType);
             Assert.Equal("Ridge Joist", floor.Ridge.DisplayName);
-            Assert.Equal(PH + @"Tree\FloorFrame\Noging.png", floor.Nogging.ResourceImage);
+            Assert.Equal(PackHeader + @"Tree\FloorFrame\Noging.png", floor.Nogging.ResourceImage);
             Assert.Equal("FloorNogging", floor.Nogging.PreviewResourceImage);
             Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
             Assert.False(floor.DoorFraming.IsVisible);
@@ -56,9 +56,9 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.RoofFrame;
             var roof = new TreeNodesInfoVM(FrameHostType.RoofFrame);
             Assert.Equal("Rafters and Plates", roof.WallFraming.DisplayName);
-            Assert.Equal(PH + @"Tree\RoofFrame\Wall_Framing.png", roof.WallFraming.ResourceImage);
+            Assert.Equal(PackHeader + @"Tree\RoofFrame\Wall_Framing.png", roof.WallFraming.ResourceImage);
             Assert.Equal("RoofWallFrame", roof.CommonSettings.PreviewResourceImage);
-            Assert.Equal(PH + @"Tree\RoofFrame\ContinuousNoging.png", roof.Nogging2.ResourceImage);
+            Assert.Equal(PackHeader + @"Tree\RoofFrame\ContinuousNoging.png", roof.Nogging2.ResourceImage);
         }
 
         [Theory]

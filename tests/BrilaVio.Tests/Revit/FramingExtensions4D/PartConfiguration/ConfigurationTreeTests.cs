@@ -16,7 +16,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
     [Collection("AppDomain")]
     public class ConfigurationTreeTests : IDisposable
     {
-        private const string PK = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\";
+        private const string PartConfigurationResources = @"pack://application:,,,/BrilaVio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\";
 
         public void Dispose()
         {
@@ -53,7 +53,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
             Assert.Equal(
                 new[] { "Part Dimensions", "Part Layout", "Division Profile", "Sheathing Mark", "Opening", "L Connection", "V Connection", "Free End Connection", "T Connection", "Part CNC Nailing" },
                 vm.TreeNodes.Select(x => x.DisplayName));
-            Assert.Equal(PK + firstImage, vm.TreeNodes[0].ImageResourceName);
+            Assert.Equal(PartConfigurationResources + firstImage, vm.TreeNodes[0].ImageResourceName);
             Assert.Equal(hidden, Hidden(vm));
             Assert.All(vm.TreeNodes, x => Assert.Same(x.TabsProvider, x.VerticalListViewItems));
 
@@ -61,7 +61,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
             var endNode = vm.TreeNodes[7];
             Assert.Same(cfg.FreeEndConnectionSettings, endNode.Data);
             Assert.Equal(host == FrameHostType.WallFrame || openAllTree, endNode.TabsProvider[0].IsVisible);
-            Assert.Equal(PK + @"NonSheathingParts\Images\Tabs\EndConnection\Free-End-Outer-Inner\EndConnectionTree_Tab3_2D.png", endNode.TabsProvider[1].TabInnerImage);
+            Assert.Equal(PartConfigurationResources + @"NonSheathingParts\Images\Tabs\EndConnection\Free-End-Outer-Inner\EndConnectionTree_Tab3_2D.png", endNode.TabsProvider[1].TabInnerImage);
             Assert.Same(cfg.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings, endNode.TabsProvider[2].Data);
         }
 
@@ -79,11 +79,11 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
             Assert.NotNull(cfg.SplitSettings.SplitS);
 
             // L connection: inner corner first, then outer corner.
-            var l = vm.TreeNodes[5];
-            Assert.Equal(new[] { "Inner Corner", "Outer Corner" }, l.TabsProvider.Select(x => x.DisplayName));
-            Assert.Same(cfg.LConnectionSettings.InnerCorner, l.TabsProvider[0].Data);
-            Assert.Same(cfg.LConnectionSettings.OuterCorner, l.TabsProvider[1].Data);
-            Assert.Equal(PK + @"NonSheathingParts\Images\Tabs\L\Outer-Corner-Inner-Sheating\LConnectionTree_Tab1.png", l.TabsProvider[1].TabOutterImage);
+            var lConnection = vm.TreeNodes[5];
+            Assert.Equal(new[] { "Inner Corner", "Outer Corner" }, lConnection.TabsProvider.Select(x => x.DisplayName));
+            Assert.Same(cfg.LConnectionSettings.InnerCorner, lConnection.TabsProvider[0].Data);
+            Assert.Same(cfg.LConnectionSettings.OuterCorner, lConnection.TabsProvider[1].Data);
+            Assert.Equal(PartConfigurationResources + @"NonSheathingParts\Images\Tabs\L\Outer-Corner-Inner-Sheating\LConnectionTree_Tab1.png", lConnection.TabsProvider[1].TabOutterImage);
 
             var cnc = vm.TreeNodes[9].TabsProvider[0];
             Assert.Equal("CncNailingTab", cnc.TAG);
@@ -106,7 +106,7 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
             Assert.Equal(
                 new[] { "Sheathing Dimensions", "Sheathing Layout", "Division Profile", "Sheathing Mark", "Opening", "L Connection", "V Connection", "Free End Connection", "T Connection", "Sheathing CNC Nailing" },
                 vm.TreeNodes.Select(x => x.DisplayName));
-            Assert.Equal(PK + firstImage, vm.TreeNodes[0].ImageResourceName);
+            Assert.Equal(PartConfigurationResources + firstImage, vm.TreeNodes[0].ImageResourceName);
             Assert.Equal(hidden, Hidden(vm));
 
             // Layout, division profile, mark and opening: an inner then an outer sheathing tab.
@@ -118,16 +118,16 @@ namespace BrilaVio.Tests.Revit.FramingExtensions4D.PartConfiguration
                 Assert.Same(layered[i].InnerSheathing, node.TabsProvider[0].Data);
                 Assert.Same(layered[i].OuterSheathing, node.TabsProvider[1].Data);
             }
-            Assert.Equal(PK + @"Images\Tabs\SheathingLayout\Sheathing_LayoutTree_Tab2_2D.png", vm.TreeNodes[1].TabsProvider[1].TabInnerImage);
+            Assert.Equal(PartConfigurationResources + @"Images\Tabs\SheathingLayout\Sheathing_LayoutTree_Tab2_2D.png", vm.TreeNodes[1].TabsProvider[1].TabInnerImage);
 
             // L corners: outer-inner, inner-inner, outer-outer, inner-outer.
-            var l = vm.TreeNodes[5];
+            var lConnection = vm.TreeNodes[5];
             var lSettings = cfg.LConnectionSettings;
-            Assert.Equal(new object[] { lSettings.OuterCornerInnerSheatingSettings, lSettings.InnerCornerInnerSheatingSettings, lSettings.OuterCornerOuterSheatingSettings, lSettings.InnerCornerOuterSheatingSettings }, l.TabsProvider.Select(x => x.Data));
+            Assert.Equal(new object[] { lSettings.OuterCornerInnerSheatingSettings, lSettings.InnerCornerInnerSheatingSettings, lSettings.OuterCornerOuterSheatingSettings, lSettings.InnerCornerOuterSheatingSettings }, lConnection.TabsProvider.Select(x => x.Data));
             Assert.Equal(
                 new[] { @"L\Outer-Corner-Inner-Sheating\LConnectionTree_Tab1", @"L\Inner-Corner-Inner-Sheating\LConnectionTree_Tab2", @"L\Outer-Corner-Outer-Sheating\LConnectionTree_Tab3", @"L\Inner-Corner-Outer-Sheating\LConnectionTree_Tab4" }
-                    .Select(x => PK + @"Images\Tabs\" + x + "_2D.png"),
-                l.TabsProvider.Select(x => x.TabInnerImage));
+                    .Select(x => PartConfigurationResources + @"Images\Tabs\" + x + "_2D.png"),
+                lConnection.TabsProvider.Select(x => x.TabInnerImage));
 
             // End connection: start/end tabs hidden off walls, free start and free end always shown.
             var end = vm.TreeNodes[7];
